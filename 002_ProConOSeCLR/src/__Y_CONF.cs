@@ -1,0 +1,50 @@
+namespace ProConOS_eCLR {
+    using System.Iec61131Lib;
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// Project, configuration and resource names shared by the whole program.
+    /// </summary>
+    public struct ApplicationName {
+        public static IecString80 ProjectName;
+        public static IecString80 ConfigurationName;
+        public static IecString80 ResourceName;
+        static ApplicationName() {
+            // IecString80 holds up to 80 characters; setting maximumLength here bounds later
+            // writes to each name, since the static fields start with no length set.
+            ProjectName.s.maximumLength = 80;
+            ConfigurationName.s.maximumLength = 80;
+            ResourceName.s.maximumLength = 80;
+        }
+    }
+    public class __StringConstants {
+        public static __StringConstantLayout scl = new __StringConstantLayout();
+    }
+    [RESOURCE]
+    public class __STD_RES {
+        private static Eclr.Pcos.eclriodrv_pnd30 __eclrIoDrv_PND30;
+        private static Eclr.Pcos.eclriodrv_pn __eclrIoDrv_PN;
+        private static eclriodrv_AXIO     __eclriodrv_axio;
+        private static Eclr.Pcos.eclrIoDrv_MBC __eclriodrv_mbc;
+        [TASK]
+        private static __STD_TSK  STD_TSK;
+
+        /// <summary>
+        /// Creates every field-bus driver before any task runs; the PROFINET driver is created
+        /// before its PND30 counterpart, then Axioline and Modbus.
+        /// </summary>
+        public static void __PreInitializeIOs() {
+            __STD_RES.__eclrIoDrv_PN = new Eclr.Pcos.eclriodrv_pn();
+            __STD_RES.__eclrIoDrv_PND30 = new Eclr.Pcos.eclriodrv_pnd30();
+
+
+            __STD_RES.__eclriodrv_axio = new eclriodrv_AXIO();
+            __STD_RES.__eclriodrv_mbc = new Eclr.Pcos.eclrIoDrv_MBC();
+
+
+
+        }
+    }
+    public class __ApplicationEvents {
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace Eclr.Pcos
+{
+    /// <summary>
+    /// Carries one visibility flag and can be applied to most kinds of member.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Event | AttributeTargets.Interface | AttributeTargets.Delegate)]
+    public class PlcVisibleAttribute : Attribute
+    {
+        public PlcVisibleAttribute(bool isVsibile)
+        {
+            IsVisible = isVsibile;
+        }
+
+        public bool IsVisible { get; private set; }
+    }
+
+}

@@ -1,0 +1,16 @@
+using System.Iec61131Lib;
+using Eclr;
+
+namespace ProConOS_eCLR
+{
+/// <summary>
+/// Only the generic Any signature is declared, with an empty body.
+/// </summary>
+[FUNCTION("ANY_BIT", IsInline=true), Extensible(true)]
+public static class AND
+{
+    public static void __Process(ref Any AND, [VAR_INPUT("ANY_BIT", true), NameVisible(false)]ref Any IN1, [VAR_INPUT("ANY_BIT", true), NameVisible(false)]ref Any IN2)
+    {
+    }
+}
+}

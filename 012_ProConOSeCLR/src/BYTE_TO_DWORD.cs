@@ -1,0 +1,22 @@
+namespace ProConOS_eCLR
+{
+    using System.Runtime.CompilerServices;
+    using System.Iec61131Lib;
+
+    [FUNCTION("DWORD", IsInline = true)]
+    public static class BYTE_TO_DWORD
+    {
+        public static uint __Process([VAR_INPUT("BYTE"), NameVisible(false)] byte IN)
+        {
+            return IN;
+        }
+        /// <summary>
+        /// Zero-extending widening: 0..255 keeps its value in a DWORD. The flag is always true.
+        /// </summary>
+        public static bool __Process_ENO(out uint OUT, [VAR_INPUT("BYTE"), NameVisible(false)] byte IN)
+        {
+            OUT = IN;
+            return true;
+        }
+    }
+}

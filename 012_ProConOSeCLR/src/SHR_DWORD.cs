@@ -1,0 +1,25 @@
+using System;
+using System.Iec61131Lib;
+using ProConOS_eCLR;
+
+namespace ProConOS_eCLR
+{
+    /// <summary>
+    /// Marked obsolete in favour of SHR, and this body returns 0 whatever IN and N are, regardless
+    /// of direction or count.
+    /// </summary>
+    [Obsolete("Please use SHR instead.")]
+    [FUNCTION("DWORD", IsInline = true)]
+    public static class SHR_DWORD
+    {
+        // Return shift the bits to right
+        public static UInt32 __Process(
+            [VAR_INPUT("DWORD")] UInt32 IN,
+            [VAR_INPUT("INT")] System.Int16 N
+            )
+        {
+            // The value 0 is returned for every input.
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Iec61131Lib;
+using ProConOS_eCLR;
+
+namespace ProConOS_eCLR
+{
+    // Returns the tangent value of the angle given as input
+    [FUNCTION("ANY_REAL", IsInline = true)]
+    public static class TAN
+    {
+        /// <summary>
+        /// This is the ANY_REAL entry point; it has an empty body, and the typed overloads do the
+        /// work.
+        /// </summary>
+        public static void __Process(
+            ref Any TAN,
+            [NameVisibleAttribute(false)]
+            [VAR_INPUT("ANY_REAL", true)] ref Any IN1
+            )
+        {
+        }
+
+        // Returns the tangent value of the angle given as input
+        public unsafe static Single __Process(
+            [NameVisibleAttribute(false)]
+            [VAR_INPUT("REAL", true)] Single IN1)
+        {
+            // The tangent is computed in double precision and narrowed to Single, which can
+            // overflow to infinity near odd multiples of pi/2.
+            return (Single)System.Math.Tan(IN1);
+        }
+
+        // Returns the tangent value of the angle given as input
+        public static unsafe bool __Process_ENO(
+            out Single TAN,
+            [NameVisibleAttribute(false)]
+            [VAR_INPUT("REAL", true)] Single IN1)
+        {
+            // The result is stored before validation, so the flag does not prevent it from being
+            // written.
+            TAN = (Single)System.Math.Tan(IN1);
+            unsafe
+            {
+                Single tan = TAN;
+                uint tan_int = *((uint*)(&tan));
+                uint IN1_int = *((uint*)(&IN1));
+
+                // Infinity of either sign and the one NaN pattern are rejected, both in the
+                // tangent and in the input.
+                return ((tan_int & 0x7FFFFFFF) != 0x7f800000) && // Infinity
+                        (tan_int != 0xFFc00000)               && // NaN 
+                        ((IN1_int & 0x7FFFFFFF) != 0x7f800000) && // but IN1 is not infinity
+                        (IN1_int != 0xFFc00000);                  // or NaN
+            }
+        }
+        
+        // Returns the tangent value of the angle given as input
+        public unsafe static Double __Process(
+            [NameVisibleAttribute(false)]
+            [VAR_INPUT("LREAL", true)] Double IN1)
+        {
+            return System.Math.Tan(IN1);
+        }
+        
+        // Returns the tangent value of the angle given as input
+        public unsafe static bool __Process_ENO(
+            out Double TAN,
+            [NameVisibleAttribute(false)]
+            [VAR_INPUT("LREAL", true)] Double IN1)
+        {
+            // The result is stored before validation.
+            TAN = System.Math.Tan(IN1);
+            unsafe
+            {
+                Double tan = TAN;
+                ulong IN1_int = *((ulong*)(&IN1));
+                ulong tan_int = *((ulong*)(&tan));
+                
+                // Only exact patterns are rejected, in both the tangent and the input; the sign
+                // bit is not masked.
+                return (tan_int != 0x7FF0000000000000) && // Infinity or -Infinity
+                        (tan_int != 0xFFF8000000000000) && // NaN
+                        (tan_int != 0xFFFC000000000000) && // Indefinite NaN
+                        (IN1_int != 0x7FF0000000000000) && // NaN
+                        (IN1_int != 0xFFF8000000000000) && // NaN
+                        (IN1_int != 0xFFFC000000000000);   // Indefinite NaN
+            }
+
+        }
+
+    }
+}

@@ -1,0 +1,42 @@
+namespace ProConOS_eCLR
+{    
+    using System.Iec61131Lib;
+ 
+
+    /// <summary>
+    /// 
+    /// Converts an unsigned byte into a boolean.
+    /// 
+    ///<para />
+    /// If the value of the unsigned byte is unequal 0 it will be set to the boolean value TRUE.  
+    /// <para />
+    ///
+    /// <para>
+    /// <paramref name="IN"/> USINT
+    /// </para>
+    /// <para />
+    /// OUT = BOOL
+    /// 
+    /// <para /> 
+    /// </summary>
+    [FUNCTION("BOOL", IsInline = true)]
+    public static class USINT_TO_BOOL
+    {
+        /// <summary>
+        /// Every nonzero value gives TRUE, so 1 and 255 both map to TRUE and only 0 maps to FALSE.
+        /// </summary>
+        public static bool __Process([NameVisible(false)][VAR_INPUT("USINT")]byte IN)
+        {
+            return (IN != 0);        
+        }
+
+        public static bool __Process_ENO(
+                    out bool OUT, 
+                    [VAR_INPUT("USINT"), NameVisible(false)]byte IN)
+        {
+            OUT = (IN != 0);
+            // A BOOL can hold the outcome for every USINT, so this variant always reports success.
+            return true;        
+        }        
+    }
+}

@@ -1,0 +1,38 @@
+namespace ProConOS_eCLR
+{
+    using Eclr.Pcos;
+
+    [System.Iec61131Lib.TASK]
+    public class __STD_TSK
+    {
+        public static Eclr.Pcos.Task __EclrObj;
+        public static __CSS __css;
+
+        public void __Init()
+        {
+            // Init, re-init, construct and process all call master first, then slave.
+            MB_Master.__Init();
+            MB_Slave.__Init();
+        }
+
+        public void __RInit()
+        {
+            MB_Master.__RInit();
+            MB_Slave.__RInit();
+        }
+
+        public void rctor()
+        {
+            MB_Master.rctor();
+            MB_Slave.rctor();
+        }
+
+        public void __Process()
+        {
+            // Master runs before slave each cycle, so both programs share one task and never run
+            // concurrently with each other.
+            MB_Master.__Process();
+            MB_Slave.__Process();
+        }
+    }
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Iec61131Lib;
+using System.Runtime.CompilerServices;
+
+namespace ProConOS_eCLR
+{
+    /// <summary>
+    /// Project    : ModBus RTU V2
+    /// Version    : 1.0
+    /// Sub-Domain : MB_RTU_FC6_V2_00
+    /// Description: 
+    ///  - Implements Write single register (Function Code 06) as defined in Modbus Applicaion Protocol Specification V1.1b3    
+    /// </summary>
+
+    [FUNCTION_BLOCK()]
+    public class MB_RTU_FC6_V2_00
+    {
+        // INPUT
+
+        // Inputs to start communication with the modbus
+        public bool xActivate;
+        /// <summary>
+        /// Assumed to be edge-triggered through R_TRIG_xSendRequest, so holding it high gives one
+        /// write, not one per scan.
+        /// </summary>
+        public bool xSendRequest;
+        public bool xEnablePoll;
+        /// <summary>
+        /// Polling period in milliseconds; presumably used as the preset of TON_Polling when
+        /// xEnablePoll is set.
+        /// </summary>
+        public uint tPollInterval;  // [ms]
+
+        // Inputs to transmit to the udtMbData
+        public ushort uiSlaveAddress;
+        public ushort uiStartAddress;
+        /// <summary>
+        /// Written as one 16-bit register value, as function code 06 carries exactly one register.
+        /// </summary>
+        public ushort wValue;
+
+        // OUTPUTS
+        // From udtMdData to user logic
+       public bool xActive;
+       public bool xBusy;
+       public bool xDone;
+       public bool xError;
+       
+       public ushort wDiagCode;
+       public ushort wAddDiagCode;
+
+        // INPUT/OUTPUT of FB structures
+        public unsafe udtModbus2_Data* udtMbData;
+
+        // FB structure is within another FBs 
+        public bool xTON_Poll;
+        [FUNCTION_BLOCK()]
+        public TON TON_Polling;
+        [FUNCTION_BLOCK()]
+        public R_TRIG R_TRIG_udtMbData_xReset;
+        [FUNCTION_BLOCK()]
+        public R_TRIG R_TRIG_xSendRequest;
+        [FUNCTION_BLOCK()]
+        public R_TRIG R_TRIG_xActivate;
+        /// <summary>
+        /// Activation is watched on both edges: R_TRIG_xActivate for the rising edge and
+        /// F_TRIG_xActivate for the falling edge.
+        /// </summary>
+        [FUNCTION_BLOCK()]
+        public F_TRIG F_TRIG_xActivate;
+
+        // Internal 
+        public bool xSendRequest_int;
+        public Int16 i;
+        public Int16 j;
+        public arrModbus2_W_1_125 arrNoData;
+        public Int16 iStep;
+        public Int16 _T_FC6_CODE_00;
+        public __CSS __css;
+
+        // Temps 
+        public bool __temp_1;
+        public bool __temp_2;
+        public bool __temp_3;
+        public bool __temp_4;
+        public bool __temp_5;
+        public bool __temp_6;
+        public bool __temp_7;
+
+        /// <summary>
+        /// Each nested timer and edge detector is initialised here; a new one added above needs its
+        /// own __Init call or it keeps no defined start state.
+        /// </summary>
+        public void __Init()
+        {
+            TON_Polling.__Init();
+            R_TRIG_udtMbData_xReset.__Init();
+            R_TRIG_xSendRequest.__Init();
+            R_TRIG_xActivate.__Init();
+            F_TRIG_xActivate.__Init();
+        }
+
+        public void __RInit()
+        {
+        }
+
+        public void rctor()
+        {
+        }
+    }
+}

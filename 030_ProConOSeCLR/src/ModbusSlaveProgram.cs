@@ -1,0 +1,79 @@
+using System;
+using System.Iec61131Lib;
+namespace ProConOS_eCLR
+{
+	/// <summary>
+	/// Program instance holding the Modbus RTU slave, its serial receive and send blocks, and the
+	/// register and bit areas it serves; only the fields and init routines are defined here.
+	/// </summary>
+	[PROGRAM]
+	public class ModbusSlaveProgram
+	{
+		[FUNCTION_BLOCK]
+		public MB_RTU_Slave_V2_00 MB_RTU_Slave_1;
+		[FUNCTION_BLOCK]
+		public MB_AXL_RS_UNI_REC_V1_00 MB_AXL_RS_UNI_REC_1;
+		[FUNCTION_BLOCK]
+		public MB_AXL_RS_UNI_SND_V1_00 MB_AXL_RS_UNI_SND_1;
+		public UInt16 uiSlaveAddress;
+		public UInt16 uiOffset_Slave;
+		public MB2_AXL_RSUNI2_UDT_IF udtSerialIF_Slave;
+		public Boolean xActivate_Slave_Manual;
+		public arrModbus2_w_0_1999 udtHoldingReg_Slave;
+		public arrModbus2_w_2000_2999 udtInputReg_Slave;
+		public arrModbus2_x_3000_3999 udtOutputBits_Slave;
+		public arrModbus2_x_4000_4999 udtInputBits_Slave;
+		public bool xActive_RSUNI_REC;
+		public bool xBusy_RSUNI_REC;
+		public bool xError_RSUNI_REC;
+		public UInt16 wDiagCode_RSUNI_REC;
+		public UInt16 wAddDiagCode_RSUNI_REC;
+		public bool xActivate_Slave;
+		public bool xReset_Slave;
+		public bool xActive_Slave;
+		public bool xBusy_Slave;
+		public UInt16 uiNoOfTransac_Slave;
+		public bool xError_Slave;
+		public UInt16 wDiagCode_Slave;
+		public UInt16 wAddDiagCode_Slave;
+		public bool xBusy_RSUNI_SND;
+		public bool xError_RSUNI_SND;
+		public UInt16 wDiagCode_RSUNI_SND;
+		public UInt16 wAddDiagCode_RSUNI_SND;
+		public bool xActive_RSUNI_SND;
+		[FUNCTION_BLOCK]
+		public WordCount WordCount_1;
+		public __CSS __css;
+		public bool __temp_1;
+		public void __Init()
+		{
+			MB_RTU_Slave_1.__Init();
+			MB_AXL_RS_UNI_REC_1.__Init();
+			MB_AXL_RS_UNI_SND_1.__Init();
+			// The slave answers only requests addressed to 2 unless this value is changed.
+			uiSlaveAddress=2;
+			uiOffset_Slave=0;
+			// Starts true, so the slave is enabled from the first cycle without operator action.
+			xActivate_Slave_Manual=true;
+			WordCount_1.__Init();
+		}
+		/// <summary>
+		/// Re-initialises only the four function blocks; the address, offset and activation flag
+		/// keep their current values.
+		/// </summary>
+		public void __RInit()
+		{
+			MB_RTU_Slave_1.__RInit();
+			MB_AXL_RS_UNI_REC_1.__RInit();
+			MB_AXL_RS_UNI_SND_1.__RInit();
+			WordCount_1.__RInit();
+		}
+		public void rctor()
+		{
+			MB_RTU_Slave_1.rctor();
+			MB_AXL_RS_UNI_REC_1.rctor();
+			MB_AXL_RS_UNI_SND_1.rctor();
+			WordCount_1.rctor();
+		}
+	}
+}
