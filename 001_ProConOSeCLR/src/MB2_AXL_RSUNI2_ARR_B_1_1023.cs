@@ -2,7 +2,6 @@ namespace ProConOS_eCLR
 {
     using System;
     using System.Runtime.InteropServices;
-    using TcHelper;
 
     /// <summary>
     /// 1023 single-byte elements fill exactly 1023 bytes.

@@ -2,7 +2,6 @@ namespace ProConOS_eCLR
 {
     using System;
     using System.Runtime.InteropServices;
-    using TcHelper;
 
     /// <summary>
     /// The 4096-byte receive area has one byte per index from 1 to 4096.

@@ -2,7 +2,6 @@ namespace ProConOS_eCLR
 {
     using System;
     using System.Runtime.InteropServices;
-    using TcHelper;
 
     /// <summary>
     /// 2048 bytes indexed from 1 to 2048; keep Size equal to UB.

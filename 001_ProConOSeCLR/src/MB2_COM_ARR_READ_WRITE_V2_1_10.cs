@@ -17,5 +17,7 @@ public struct MB2_COM_ARR_READ_WRITE_V2_1_10
     /// </summary>
     public const int LB = 1;
     public const int UB = 10;
+    public void ctor() { }
+    public void rctor() { }
 }
 }

@@ -2,7 +2,6 @@ namespace ProConOS_eCLR
 {
     using System;
     using System.Runtime.InteropServices;
-    using TcHelper;
 
     /// <summary>
     /// 256 bytes indexed from 1 to 256; the top index is 256, not 255.

@@ -224,6 +224,11 @@ public class __CSS
 public class __TInfo0
 {
   public static Eclr.Pcos.TInfo TI;
+
+  public unsafe static void* GetMemPtr()
+  {
+    return Eclr.Pcos.MemoryAreas.GetMemPtr(typeof(__TInfo0));
+  }
 }
 
 /// <summary>
@@ -265,6 +270,11 @@ public class __TInfo0
 public class __TInfoDummy
 {
   public static Eclr.Pcos.TInfo TI;
+
+  public unsafe static void* GetMemPtr()
+  {
+    return Eclr.Pcos.MemoryAreas.GetMemPtr(typeof(__TInfoDummy));
+  }
 }
 
 public class __DataAreas

@@ -2,7 +2,6 @@ namespace ProConOS_eCLR
 {
     using System;
     using System.Runtime.InteropServices;
-    using TcHelper;
 
     /// <summary>
     /// One byte per Boolean, so 1968 bits take 1968 bytes, not 1968 / 8 = 246.

@@ -20,6 +20,11 @@ namespace ProConOS_eCLR {
     public class __StringConstants {
         public static __StringConstantLayout scl = new __StringConstantLayout();
     }
+    /// <summary>
+    /// Layout of the string constant pool; the program's strings are literals, so it holds none.
+    /// </summary>
+    public struct __StringConstantLayout {
+    }
     [RESOURCE]
     public class __STD_RES {
         private static Eclr.Pcos.eclriodrv_pnd30 __eclrIoDrv_PND30;
@@ -27,7 +32,7 @@ namespace ProConOS_eCLR {
         private static eclriodrv_AXIO     __eclriodrv_axio;
         private static Eclr.Pcos.eclrIoDrv_MBC __eclriodrv_mbc;
         [TASK]
-        private static __STD_TSK  STD_TSK;
+        public static __STD_TSK  STD_TSK;
 
         /// <summary>
         /// Creates every field-bus driver before any task runs; the PROFINET driver is created
@@ -43,6 +48,29 @@ namespace ProConOS_eCLR {
 
 
 
+        }
+
+        /// <summary>
+        /// Creates STD_TSK and its programs, initialises them and registers the task with the
+        /// scheduler: cyclic every 10 ms, watchdog 100 ms, task info at M1 5000 (PLC_TASK_1).
+        /// The data areas must be bound and the scheduler initialised first.
+        /// </summary>
+        public static unsafe void __Init() {
+            __STD_RES.STD_TSK = new __STD_TSK();
+            __STD_RES.STD_TSK.__Init();
+            __STD_TSK.__EclrObj = Eclr.Pcos.Resource.CreateTask("STD_TSK", Eclr.Pcos.TaskType.Cyclic, 2,
+                new System.Threading.ThreadStart(__STD_RES.__Cycle), (Eclr.Pcos.TInfo*)__DataAreas.M1_00001388_00000080);
+            __STD_TSK.__EclrObj.SetTaskPeriod(10000);
+            __STD_TSK.__EclrObj.SetWatchdog(100000);
+        }
+
+        /// <summary>
+        /// One cycle of STD_TSK: inputs are read before the programs run, outputs written after.
+        /// </summary>
+        private static void __Cycle() {
+            Eclr.Pcos.Resource.PreCycle();
+            __STD_RES.STD_TSK.__Process();
+            Eclr.Pcos.Resource.PostCycle();
         }
     }
     public class __ApplicationEvents {

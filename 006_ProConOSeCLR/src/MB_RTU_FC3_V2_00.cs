@@ -1,9 +1,4 @@
 using System.Iec61131Lib;
-using System.Iec61131.Channels;
-using System.Iec61131.Channels.Modbus;
-using System.Iec61131.Platform;
-using System.Iec61131.Platform.Services.Channels;
-using System.Iec61131.Platform.Services.Channels.Modbus;
 
 namespace ProConOS_eCLR
 {
@@ -46,19 +41,19 @@ namespace ProConOS_eCLR
         public bool xTON_Poll;
 
         [FUNCTION_BLOCK]
-        public R_TRIG R_TRIG_udtMbData_xReset;
+        public R_TRIG R_TRIG_udtMbData_xReset = new R_TRIG();
 
         [FUNCTION_BLOCK]
-        public TON TON_Polling;
+        public TON TON_Polling = new TON();
 
         [FUNCTION_BLOCK]
-        public R_TRIG R_TRIG_xSendRequest;
+        public R_TRIG R_TRIG_xSendRequest = new R_TRIG();
 
         [FUNCTION_BLOCK]
-        public R_TRIG R_TRIG_xActivate;
+        public R_TRIG R_TRIG_xActivate = new R_TRIG();
 
         [FUNCTION_BLOCK]
-        public F_TRIG F_TRIG_xActivate;
+        public F_TRIG F_TRIG_xActivate = new F_TRIG();
 
         public bool xSendRequest_int;
         public short i;

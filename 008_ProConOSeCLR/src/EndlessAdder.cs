@@ -13,7 +13,7 @@ namespace ProConOS_eCLR
         public UInt16 wValue;
         
         [FUNCTION_BLOCK()]
-        public TON TON_1;
+        public TON TON_1 = new TON();
         
         public Int16 iValue;
         

@@ -1,5 +1,3 @@
-using __1stSTD_RESEx;
-using Iec61131Standard;
 using System.Runtime;
 
 namespace ProConOS_eCLR

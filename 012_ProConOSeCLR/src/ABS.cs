@@ -24,15 +24,15 @@ public class ABS
         // integer arm below.
         if (Helper.IsEnum(ABS.pRuntimeTypeHandle) == true)
         {
-            tp0 = Helper.GetEnumUnderlyingType(ABS.pRuntimeTypeHandle);
+            tp0 = (ushort)Helper.GetEnumUnderlyingType(ABS.pRuntimeTypeHandle);
         }
-        else { tp0 = Helper.GetType(ABS.pRuntimeTypeHandle); }
+        else { tp0 = (ushort)Helper.GetType(ABS.pRuntimeTypeHandle); }
 
         if (Helper.IsEnum(IN1.pRuntimeTypeHandle) == true)
         {
-            tp1 = Helper.GetEnumUnderlyingType(IN1.pRuntimeTypeHandle);
+            tp1 = (ushort)Helper.GetEnumUnderlyingType(IN1.pRuntimeTypeHandle);
         }
-        else { tp1 = Helper.GetType(IN1.pRuntimeTypeHandle); }
+        else { tp1 = (ushort)Helper.GetType(IN1.pRuntimeTypeHandle); }
 
         ///SINT
         if (tp0 == (ushort)PlcOpenTypes.SINT && tp1 == (ushort)PlcOpenTypes.SINT)

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using ProConOS_eCLR;
 using Eclr;
 using System.Resources;
-using ProConOS;
 
 namespace ProConOS_eCLR
 {

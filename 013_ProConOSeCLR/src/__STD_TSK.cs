@@ -8,6 +8,12 @@ namespace ProConOS_eCLR
         public static Eclr.Pcos.Task __EclrObj;
         public static __CSS __css;
 
+        [System.Iec61131Lib.PROGRAM]
+        public ModbusMasterProgram MB_Master = new ModbusMasterProgram();
+
+        [System.Iec61131Lib.PROGRAM]
+        public ModbusSlaveProgram MB_Slave = new ModbusSlaveProgram();
+
         public void __Init()
         {
             // Init, re-init, construct and process all call master first, then slave.

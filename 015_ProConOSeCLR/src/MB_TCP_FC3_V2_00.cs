@@ -1,6 +1,5 @@
 using System;
 using System.Iec61131Lib; 
-using System.Iec61131Lib.Iec61131_3; 
 namespace ProConOS_eCLR
 {
     [FUNCTION_BLOCK]

@@ -1,7 +1,5 @@
 using System;
 using System.Iec61131Lib;
-using ST_RuntimeSupport;
-using OpenPCS;
 
 namespace ProConOS_eCLR
 {

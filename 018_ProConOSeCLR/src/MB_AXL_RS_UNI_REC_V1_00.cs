@@ -58,29 +58,29 @@ namespace ProConOS_eCLR {
         /// bound to one signal; sharing an instance between two signals would hide or invent edges.
         /// </summary>
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_Activate;
+        public R_TRIG R_TRIG_Activate = new R_TRIG();
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_EndToEnd;
+        public R_TRIG R_TRIG_EndToEnd = new R_TRIG();
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_ResBuf;
+        public R_TRIG R_TRIG_ResBuf = new R_TRIG();
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_StatusCounter;
+        public R_TRIG R_TRIG_StatusCounter = new R_TRIG();
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_xAck;
+        public R_TRIG R_TRIG_xAck = new R_TRIG();
         /// <summary>
         /// The falling-edge detectors pair with the rising ones of the same name, so activation and
         /// end-to-end transitions can be handled in both directions.
         /// </summary>
         [FUNCTION_BLOCK()]
-        public F_TRIG F_TRIG_Activate;
+        public F_TRIG F_TRIG_Activate = new F_TRIG();
         [FUNCTION_BLOCK()]
-        public F_TRIG F_TRIG_EndtoEnd;
+        public F_TRIG F_TRIG_EndtoEnd = new F_TRIG();
         /// <summary>
         /// Watchdog on-delay for the receive process; its output only rises after its input has
         /// stayed true for the set time, and it resets as soon as the input drops.
         /// </summary>
         [FUNCTION_BLOCK()]
-        public TON TON_WatchdogReceive;
+        public TON TON_WatchdogReceive = new TON();
 
         public short iErrMemset;
         public ushort wMEMSET;

@@ -93,28 +93,28 @@ namespace ProConOS_eCLR
 		public bool xDataInBlock;
 
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_Activate;
+		public R_TRIG R_TRIG_Activate = new R_TRIG();
 
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_EndToEnd;
+		public R_TRIG R_TRIG_EndToEnd = new R_TRIG();
 
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_Send;
+		public R_TRIG R_TRIG_Send = new R_TRIG();
 
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_xAck;
+		public R_TRIG R_TRIG_xAck = new R_TRIG();
 
 		[FUNCTION_BLOCK]
-		public F_TRIG F_TRIG_Activate;
+		public F_TRIG F_TRIG_Activate = new F_TRIG();
 
 		[FUNCTION_BLOCK]
-		public F_TRIG F_TRIG_EndtoEnd;
+		public F_TRIG F_TRIG_EndtoEnd = new F_TRIG();
 
 		[FUNCTION_BLOCK]
-		public TON TON_WatchdogBuffer;
+		public TON TON_WatchdogBuffer = new TON();
 
 		[FUNCTION_BLOCK]
-		public TON TON_WatchdogSend;
+		public TON TON_WatchdogSend = new TON();
 
 		/// <summary>
 		/// _T_Code_00, __css and the __temp fields hold intermediate values between statements;

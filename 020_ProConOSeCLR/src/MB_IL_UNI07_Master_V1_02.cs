@@ -1,5 +1,4 @@
 using System.Timers;
-using IEC61131TypeLib;
 using System.Iec61131Lib;
 
 namespace ProConOS_eCLR

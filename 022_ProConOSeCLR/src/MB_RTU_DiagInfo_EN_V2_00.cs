@@ -1,4 +1,3 @@
-using System.Iec61131Standard;
 
 
 using System.Iec61131Lib;
@@ -19,9 +18,9 @@ namespace ProConOS_eCLR
         /// </summary>
         public unsafe udtModbus2_Data* udtMbData;
         [FUNCTION_BLOCK]
-        public R_TRIG R_TRIG_xMasterError;
+        public R_TRIG R_TRIG_xMasterError = new R_TRIG();
         [FUNCTION_BLOCK]
-        public F_TRIG F_TRIG_xMasterError;
+        public F_TRIG F_TRIG_xMasterError = new F_TRIG();
         public IecString80 strAddDiagCode;
         public IecString80 strDiagCode;
         public short _T_Diag_EN_CODE_00;

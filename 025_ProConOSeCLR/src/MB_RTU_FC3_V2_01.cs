@@ -1,7 +1,4 @@
-using System.Iec61131Lib.Iec61131Std;
 using System.Reflection.Emit;
-using ProConOS;
-using ProConOS.System;
 
 namespace ProConOS_eCLR
 {

@@ -55,19 +55,19 @@ namespace ProConOS_eCLR
         // FB structure is within another FBs 
         public bool xTON_Poll;
         [FUNCTION_BLOCK()]
-        public TON TON_Polling;
+        public TON TON_Polling = new TON();
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_udtMbData_xReset;
+        public R_TRIG R_TRIG_udtMbData_xReset = new R_TRIG();
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_xSendRequest;
+        public R_TRIG R_TRIG_xSendRequest = new R_TRIG();
         [FUNCTION_BLOCK()]
-        public R_TRIG R_TRIG_xActivate;
+        public R_TRIG R_TRIG_xActivate = new R_TRIG();
         /// <summary>
         /// Activation is watched on both edges: R_TRIG_xActivate for the rising edge and
         /// F_TRIG_xActivate for the falling edge.
         /// </summary>
         [FUNCTION_BLOCK()]
-        public F_TRIG F_TRIG_xActivate;
+        public F_TRIG F_TRIG_xActivate = new F_TRIG();
 
         // Internal 
         public bool xSendRequest_int;

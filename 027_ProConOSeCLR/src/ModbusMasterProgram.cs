@@ -11,22 +11,22 @@ namespace ProConOS_eCLR {
     public class ModbusMasterProgram {
         
         [FUNCTION_BLOCK()]
-        public MB_RTU_Master_V2_00 MB_RTU_Master_1;
+        public MB_RTU_Master_V2_04 MB_RTU_Master_1 = new MB_RTU_Master_V2_04();
 
         [FUNCTION_BLOCK()]
-        public MB_AXL_RS_UNI_REC_V1_00 MB_AXL_RS_UNI_REC_1;
+        public MB_AXL_RS_UNI_REC_V1_00 MB_AXL_RS_UNI_REC_1 = new MB_AXL_RS_UNI_REC_V1_00();
 
         [FUNCTION_BLOCK()]
-        public MB_RTU_FC3_V2_00 MB_RTU_FC3_1;
+        public MB_RTU_FC3_V2_00 MB_RTU_FC3_1 = new MB_RTU_FC3_V2_00();
 
         [FUNCTION_BLOCK()]
-        public MB_RTU_FC6_V2_00 MB_RTU_FC6_1;
+        public MB_RTU_FC6_V2_00 MB_RTU_FC6_1 = new MB_RTU_FC6_V2_00();
 
         [FUNCTION_BLOCK()]
-        public MB_AXL_RS_UNI_SND_V1_00 MB_AXL_RS_UNI_SND_1;
+        public MB_AXL_RS_UNI_SND_V1_00 MB_AXL_RS_UNI_SND_1 = new MB_AXL_RS_UNI_SND_V1_00();
 
         [FUNCTION_BLOCK()]
-        public MB_RTU_DiagInfo_EN_V2_00 MB_RTU_DiagInfo_EN_1;
+        public MB_RTU_DiagInfo_EN_V2_00 MB_RTU_DiagInfo_EN_1 = new MB_RTU_DiagInfo_EN_V2_00();
         
         public bool xActivate_Master_Manual;
         
@@ -189,6 +189,9 @@ namespace ProConOS_eCLR {
             this.MB_RTU_FC6_1.rctor();
             this.MB_AXL_RS_UNI_SND_1.rctor();
             this.MB_RTU_DiagInfo_EN_1.rctor();
+        }
+        
+        public void __Process() {
         }
     }
 }

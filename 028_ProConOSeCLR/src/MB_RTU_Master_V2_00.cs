@@ -41,7 +41,7 @@ namespace ProConOS_eCLR
 		[FUNCTION_BLOCK()]
 		public MB_RTU_CRC_Send_V2_00 MB_RTU_CRC_Send_V0_00_1;
 		[FUNCTION_BLOCK()]
-		public MB_RTU_CRC_RCV_V2_00 MB_RTU_CRC_RCV_V0_00_1;
+		public MB_RTU_CRC_Send_V2_00 MB_RTU_CRC_RCV_V0_00_1;
 		[FUNCTION_BLOCK()]
 		public R_TRIG R_TRIG_xReset;
 		[FUNCTION_BLOCK()]

@@ -36,21 +36,21 @@ namespace ProConOS_eCLR
 		/// </summary>
 		public unsafe udtModbus2_Data * udtMbData;
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_xActivate;
+		public R_TRIG R_TRIG_xActivate = new R_TRIG();
 		[FUNCTION_BLOCK]
-		public F_TRIG F_Trig_xActivate;
+		public F_TRIG F_Trig_xActivate = new F_TRIG();
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_xSendRequest;
+		public R_TRIG R_TRIG_xSendRequest = new R_TRIG();
 		[FUNCTION_BLOCK]
-		public TON TON_TimeoutMaster;
+		public TON TON_TimeoutMaster = new TON();
 		[FUNCTION_BLOCK]
-		public MB_RTU_CRC_Send_V2_00 MB_RTU_CRC_Send_V0_00_1;
+		public MB_RTU_CRC_Send_V2_00 MB_RTU_CRC_Send_V0_00_1 = new MB_RTU_CRC_Send_V2_00();
 		[FUNCTION_BLOCK]
-		public MB_RTU_CRC_RCV_V2_00 MB_RTU_CRC_RCV_V0_00_1;
+		public MB_RTU_CRC_Send_V2_00 MB_RTU_CRC_RCV_V0_00_1 = new MB_RTU_CRC_Send_V2_00();
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_xReset;
+		public R_TRIG R_TRIG_xReset = new R_TRIG();
 		[FUNCTION_BLOCK]
-		public R_TRIG R_TRIG_SerialIF_NDR;
+		public R_TRIG R_TRIG_SerialIF_NDR = new R_TRIG();
 		public bool xFB_Active;
 		public bool xFB_Error;
 		public bool xResetHW;

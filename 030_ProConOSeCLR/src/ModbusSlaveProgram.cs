@@ -10,11 +10,11 @@ namespace ProConOS_eCLR
 	public class ModbusSlaveProgram
 	{
 		[FUNCTION_BLOCK]
-		public MB_RTU_Slave_V2_00 MB_RTU_Slave_1;
+		public MB_RTU_Slave_V2_00 MB_RTU_Slave_1 = new MB_RTU_Slave_V2_00();
 		[FUNCTION_BLOCK]
-		public MB_AXL_RS_UNI_REC_V1_00 MB_AXL_RS_UNI_REC_1;
+		public MB_AXL_RS_UNI_REC_V1_00 MB_AXL_RS_UNI_REC_1 = new MB_AXL_RS_UNI_REC_V1_00();
 		[FUNCTION_BLOCK]
-		public MB_AXL_RS_UNI_SND_V1_00 MB_AXL_RS_UNI_SND_1;
+		public MB_AXL_RS_UNI_SND_V1_00 MB_AXL_RS_UNI_SND_1 = new MB_AXL_RS_UNI_SND_V1_00();
 		public UInt16 uiSlaveAddress;
 		public UInt16 uiOffset_Slave;
 		public MB2_AXL_RSUNI2_UDT_IF udtSerialIF_Slave;
@@ -42,7 +42,7 @@ namespace ProConOS_eCLR
 		public UInt16 wAddDiagCode_RSUNI_SND;
 		public bool xActive_RSUNI_SND;
 		[FUNCTION_BLOCK]
-		public WordCount WordCount_1;
+		public EndlessAdder WordCount_1 = new EndlessAdder();
 		public __CSS __css;
 		public bool __temp_1;
 		public void __Init()
@@ -74,6 +74,10 @@ namespace ProConOS_eCLR
 			MB_AXL_RS_UNI_REC_1.rctor();
 			MB_AXL_RS_UNI_SND_1.rctor();
 			WordCount_1.rctor();
+		}
+		public void __Process()
+		{
+			WordCount_1.__Process();
 		}
 	}
 }

@@ -2,8 +2,6 @@ namespace ProConOS_eCLR
 {
 	using System.Runtime.CompilerServices;
 	using System.Iec61131Lib;
-	using eCLR;
-	using Standard;
 
 	// Parameters xActivate, uiSlaveAddress and the register array pointers
 	// have to be set by the user beforehand
@@ -117,46 +115,46 @@ namespace ProConOS_eCLR
 
 		//Internal  
 		[FUNCTION_BLOCK()]
-		public MB_RTU_CRC_RCV_V2_00 ModbusCrc_V0_11r_1;
+		public MB_RTU_CRC_Send_V2_00 ModbusCrc_V0_11r_1 = new MB_RTU_CRC_Send_V2_00();
 		/// <summary>
 		/// CRC block for outgoing frames, kept separate from the receive CRC block so each keeps
 		/// its own state between calls.
 		/// </summary>
 		[FUNCTION_BLOCK()]
-		public MB_RTU_CRC_Send_V2_00 ModbusCrc_V0_10_1;
+		public MB_RTU_CRC_Send_V2_00 ModbusCrc_V0_10_1 = new MB_RTU_CRC_Send_V2_00();
 		//FB Calls
 		[FUNCTION_BLOCK()]
-		public R_TRIG R_TRIG_Activate;
+		public R_TRIG R_TRIG_Activate = new R_TRIG();
 		/// <summary>
 		/// Falling-edge detector, so switching xActivate off is seen once, on the cycle it happens.
 		/// </summary>
 		[FUNCTION_BLOCK()]
-		public F_TRIG F_TRIG_xActivate;
+		public F_TRIG F_TRIG_xActivate = new F_TRIG();
 		/// <summary>
 		/// Rising-edge detector on reception, so a received frame is handled once and not on every
 		/// cycle its signal stays high.
 		/// </summary>
 		[FUNCTION_BLOCK()]
-		public R_TRIG R_TRIG_rcv;
+		public R_TRIG R_TRIG_rcv = new R_TRIG();
 
 		//SerialIF
 		[FUNCTION_BLOCK()]
-		public F_TRIG F_TRIG_ComSerial_IL;
+		public F_TRIG F_TRIG_ComSerial_IL = new F_TRIG();
 		/// <summary>
 		/// Paired with F_TRIG_ComSerial_IL to catch both edges of the same serial interface signal.
 		/// </summary>
 		[FUNCTION_BLOCK()]
-		public R_TRIG R_TRIG_ComSerial_IL;
+		public R_TRIG R_TRIG_ComSerial_IL = new R_TRIG();
 	
 		// Itfs
 		[FUNCTION_BLOCK()]
-		public R_TRIG R_TRIG_xsent;
+		public R_TRIG R_TRIG_xsent = new R_TRIG();
 		/// <summary>
 		/// xReset acts on its rising edge only, so holding it TRUE does not reset again on every
 		/// cycle.
 		/// </summary>
 		[FUNCTION_BLOCK()]
-		public R_TRIG R_TRIG_xReset;
+		public R_TRIG R_TRIG_xReset = new R_TRIG();
 		/// <summary>
 		/// Internal receive indication from the serial interface.
 		/// </summary>
@@ -172,6 +170,35 @@ namespace ProConOS_eCLR
 		/// POU local temporary.
 		/// </summary>
 		public short _T_MB_RTU_Slave_V2_00_01;
+
+		/// <summary>
+		/// Every nested block is initialised; only the CRC blocks take part in re-init and
+		/// construction.
+		/// </summary>
+		public void __Init()
+		{
+			ModbusCrc_V0_11r_1.__Init();
+			ModbusCrc_V0_10_1.__Init();
+			R_TRIG_Activate.__Init();
+			F_TRIG_xActivate.__Init();
+			R_TRIG_rcv.__Init();
+			F_TRIG_ComSerial_IL.__Init();
+			R_TRIG_ComSerial_IL.__Init();
+			R_TRIG_xsent.__Init();
+			R_TRIG_xReset.__Init();
+		}
+
+		public void __RInit()
+		{
+			ModbusCrc_V0_11r_1.__RInit();
+			ModbusCrc_V0_10_1.__RInit();
+		}
+
+		public void rctor()
+		{
+			ModbusCrc_V0_11r_1.rctor();
+			ModbusCrc_V0_10_1.rctor();
+		}
 	}
 
 } 

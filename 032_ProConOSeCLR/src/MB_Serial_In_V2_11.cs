@@ -1,7 +1,5 @@
 using System;
 using System.Iec61131Lib;
-using System.Iec61131Lib.Tc57_61131_3;
-using ProConOS;
 
 namespace ProConOS_eCLR
 {

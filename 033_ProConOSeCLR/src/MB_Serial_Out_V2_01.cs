@@ -1,8 +1,5 @@
 using System;
 using System.Iec61131Lib;
-using Iec61131Lib;
-using PcosApi;
-using PcosApi.TraceApiExtension;
 namespace ProConOS_eCLR
 {
 	[FUNCTION_BLOCK]
@@ -22,5 +19,17 @@ namespace ProConOS_eCLR
 		public unsafe MB2_AXL_RSUNI2_UDT_IF* udtSerialIF;
 		public UInt16 wErr1;
 		public Int16 iErr1;
+
+		public void __Init()
+		{
+		}
+
+		public void __RInit()
+		{
+		}
+
+		public void rctor()
+		{
+		}
 	}
 }

@@ -1,9 +1,7 @@
 namespace ProConOS_eCLR
 {
 using System.Iec61131Lib;
-using System.Eclr;
 using System.Runtime.CompilerServices;
-using ProConOS;
 [FUNCTION_BLOCK]
 unsafe public class MB_TCP_FC6_V2_00 {
   public bool xActivate;

@@ -1,5 +1,4 @@
 using System.Iec61131Lib;
-using System.COS;
 namespace ProConOS_eCLR
 {
   /// <summary>

@@ -7,7 +7,7 @@ namespace System.Iec61131Lib
     /// Holds a start address and size; both values are stored unchecked.
     /// </summary>
     [Skip]
-    [AttributeUsage(AttributeTargets.Class)]
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class AT_M1 : Attribute
     {
         private Int32 startAddress;
