@@ -192,11 +192,9 @@ namespace Eclr.Pcos
             ServiceThread.Initialize();
             for (Task t = Task.Anchor; t != null; t = t.Next)
             {
-                if (t.Thread != null && t.Thread.ThreadState.HasFlag(System.Threading.ThreadState.Unstarted))
-                {
-                    t.Thread.IsBackground = true;
-                    t.Start();
-                }
+                if (t.Thread == null) continue;
+                t.Thread.IsBackground = true;
+                if (t.Thread.ThreadState.HasFlag(System.Threading.ThreadState.Unstarted)) t.Start();
             }
         }
 

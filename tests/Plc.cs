@@ -1,5 +1,6 @@
 using System.Reflection;
 using Eclr.Pcos;
+using ProConOS_eCLR;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -8,9 +9,9 @@ namespace Tests
 {
     /// <summary>
     /// The runtime is one static whole: each test that loads it starts from an empty task list,
-    /// a stopped resource and a clear error log.
+    /// a stopped resource, default scheduler settings and a clear error log.
     /// </summary>
-    public static class Plc
+    public static unsafe class Plc
     {
         public static void Reset()
         {
@@ -22,13 +23,25 @@ namespace Tests
             PcosDomain.Aborted = false;
             PcosDomain.AbortCode = 0;
             Environment.Threading = false;
+            __DataAreas.ctor();
+            ResGlobalVars.ctor();
+            *Mem = default(SysMem2);
         }
+
+        /// <summary>The scheduler settings that Resource.Init reads.</summary>
+        public static SysMem2* Mem => (SysMem2*)M1_2.GetMemPtr();
 
         /// <summary>Loads the resource as the start command does.</summary>
         public static void Load()
         {
             Reset();
             Example.Runtime.Load();
+        }
+
+        /// <summary>Calls one of the resource's exported methods, as the runtime does.</summary>
+        public static void Export(string name, params object[] args)
+        {
+            typeof(Resource).GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
         }
     }
 }

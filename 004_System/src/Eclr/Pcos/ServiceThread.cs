@@ -60,8 +60,9 @@ namespace Eclr.Pcos
                     }
                     else
                     {
-                        // Check if 'service' is already linked (=> nothing to do)
-                        bool found = false;
+                        // Check if 'service' is already linked (=> nothing to do); the head
+                        // is checked here, the others in the loop and below.
+                        bool found = (top == service);
                         ServiceFB cur = top;
                         while (cur.next != null)
                         {
@@ -72,8 +73,7 @@ namespace Eclr.Pcos
                             }
                             cur = cur.next;
                         }
-                        // Checking cur covers the case of a single-element list whose head is the
-                        // service itself.
+                        // Checking cur covers the last element of the list.
                         if (!found && cur != service)
                         {
                             // insert new service event
