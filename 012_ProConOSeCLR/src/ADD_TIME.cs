@@ -7,11 +7,11 @@ namespace ProConOS_eCLR
     public static class ADD_TIME
     {
         /// <summary>
-        /// Returns 0 for every pair of inputs.
+        /// The sum of two durations; it wraps past the largest TIME, as ADD_T_T does.
         /// </summary>
         public static uint __Process([VAR_INPUT("TIME"), NameVisible(false)] uint IN1, [VAR_INPUT("TIME"), NameVisible(false)] uint IN2)
         {
-            return 0;
+            return ADD_T_T.__Process(IN1, IN2);
         }
     }
 }

@@ -7,11 +7,11 @@ namespace ProConOS_eCLR
     public static class DINT_TO_TIME
     {
         /// <summary>
-        /// Returns 0 for every input.
+        /// A DINT of milliseconds as TIME; a negative value wraps.
         /// </summary>
         public static uint __Process([VAR_INPUT("DINT"), NameVisible(false)] int IN)
         {
-            return 0;
+            return (uint)IN;
         }
     }
 }

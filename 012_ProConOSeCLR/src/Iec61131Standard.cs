@@ -356,11 +356,11 @@ namespace ProConOS_eCLR
             [VAR_INPUT("UINT", true), NameVisible(false)] ushort IN1,
             [VAR_INPUT("UINT", true), NameVisible(false)] ushort IN2)
         {
-            int tmp;
+            long tmp;
 
-            // ushort * ushort is computed as int. The product can exceed Int32.MaxValue, for
+            // The product is computed in 64 bits, since it can exceed Int32.MaxValue, for
             // example 65535 * 65535.
-            tmp = IN1 * IN2;
+            tmp = (long)IN1 * IN2;
             MUL = (ushort)tmp;
 
             return (tmp <= UInt16.MaxValue);

@@ -7,11 +7,25 @@ namespace ProConOS_eCLR
     public static class MUL_TIME
     {
         /// <summary>
-        /// Returns 0 for every input and never reads IN2.
+        /// The duration times the number in IN2, through the overload of MUL_T_AN for its
+        /// type; 0 for a type that has none.
         /// </summary>
-        public static uint __Process([VAR_INPUT("TIME"), NameVisible(false)] uint IN1, [VAR_INPUT("ANY_NUM", true), NameVisible(false)] ref Any IN2)
+        public static unsafe uint __Process([VAR_INPUT("TIME"), NameVisible(false)] uint IN1, [VAR_INPUT("ANY_NUM", true), NameVisible(false)] ref Any IN2)
         {
-            return 0;
+            void* p = IN2.pValue;
+            switch (Eclr.Helper.GetType(IN2.pRuntimeTypeHandle))
+            {
+                case Eclr.ECLType.EC_SINT: return (uint)MUL_T_AN.__Process(IN1, *(sbyte*)p);
+                case Eclr.ECLType.EC_USINT: return (uint)MUL_T_AN.__Process(IN1, *(byte*)p);
+                case Eclr.ECLType.EC_INT: return (uint)MUL_T_AN.__Process(IN1, *(short*)p);
+                case Eclr.ECLType.EC_UINT: return (uint)MUL_T_AN.__Process(IN1, *(ushort*)p);
+                case Eclr.ECLType.EC_DINT: return (uint)MUL_T_AN.__Process(IN1, *(int*)p);
+                case Eclr.ECLType.EC_UDINT: return (uint)MUL_T_AN.__Process(IN1, *(uint*)p);
+                case Eclr.ECLType.EC_LINT: return (uint)MUL_T_AN.__Process(IN1, *(long*)p);
+                case Eclr.ECLType.EC_REAL: return (uint)MUL_T_AN.__Process(IN1, *(float*)p);
+                case Eclr.ECLType.EC_LREAL: return (uint)MUL_T_AN.__Process(IN1, *(double*)p);
+                default: return 0;
+            }
         }
     }
 }

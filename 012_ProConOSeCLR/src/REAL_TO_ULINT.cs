@@ -48,9 +48,8 @@ namespace ProConOS_eCLR
             {
                 OUT = (UInt64)(IN - 0.5f);
             }
-            // The validity flag depends only on the input's magnitude staying below 0x200000,
-            // which is 2097152, and not on the rounding branch taken.
-            return System.Math.Abs(IN) < 0x200000;
+            // Valid from 0 up to, but not including, 0x200000, which is 2097152.
+            return IN >= 0 && IN < 0x200000;
         }
 
     }

@@ -4,8 +4,7 @@ using ProConOS_eCLR;
 namespace ProConOS_eCLR
 {
     /// <summary>
-    /// The generic entry point has an empty body, so any result for ROL has to come from outside
-    /// this method.
+    /// The bit string IN is as wide as its type; N counts the bit positions.
     /// </summary>
     [FUNCTION("ANY_BIT", IsInline = true)]
     public static class ROL
@@ -16,6 +15,7 @@ namespace ProConOS_eCLR
             [VAR_INPUT("ANY_BIT", true)] ref Any IN,
             [VAR_INPUT("ANY_INT", true)] ref Any N)
         {
+            BitString.Set(ref ROL, BitString.Rol(BitString.Get(ref IN), BitString.GetInt(ref N), (int)IN.nLength * 8));
         }
     }
 }

@@ -5,7 +5,7 @@ using ProConOS_eCLR;
 namespace ProConOS_eCLR
 {
     /// <summary>
-    /// Marked obsolete in favour of SHL, and this body returns 0 whatever IN and N are.
+    /// Marked obsolete in favour of SHL, which works on any bit string.
     /// </summary>
     [Obsolete("Please use SHL instead.")]
     [FUNCTION("DWORD", IsInline = true)]
@@ -16,8 +16,7 @@ namespace ProConOS_eCLR
             [VAR_INPUT("DWORD")] UInt32 IN,
             [VAR_INPUT("INT")] Int16 N)
         {
-            // The value 0 is returned for every input.
-            return 0;
+            return (UInt32)BitString.Shl(IN, N, 32);
         }
     }
 }

@@ -5,8 +5,7 @@ using ProConOS_eCLR;
 namespace ProConOS_eCLR
 {
     /// <summary>
-    /// Marked obsolete in favour of SHR, and this body returns 0 whatever IN and N are, regardless
-    /// of direction or count.
+    /// Marked obsolete in favour of SHR, which works on any bit string.
     /// </summary>
     [Obsolete("Please use SHR instead.")]
     [FUNCTION("DWORD", IsInline = true)]
@@ -18,8 +17,7 @@ namespace ProConOS_eCLR
             [VAR_INPUT("INT")] System.Int16 N
             )
         {
-            // The value 0 is returned for every input.
-            return 0;
+            return (UInt32)BitString.Shr(IN, N, 32);
         }
     }
 }

@@ -75,9 +75,8 @@ namespace ProConOS_eCLR
                 // The double's raw bits are read for an exact comparison against special patterns.
                 ulong IN1_int = *((ulong*)(&IN1));
 
-                // Only these three exact patterns are rejected; the sign bit is not masked, so
-                // -Infinity's pattern is not among them.
-                return (IN1_int != 0x7FF0000000000000) && // Infinity
+                // The infinity test masks the sign bit, so -Infinity is rejected as well.
+                return ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity
                         (IN1_int != 0xFFF8000000000000) && // NaN
                         (IN1_int != 0xFFFC000000000000);   // Indefinite NaN
             }

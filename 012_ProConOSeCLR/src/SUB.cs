@@ -339,15 +339,15 @@ namespace ProConOS_eCLR
                 ulong IN2_int = *((ulong*)(&IN2));
  
  
-                // These are exact-pattern comparisons with no sign mask, so -Infinity and other
+                // The infinity tests mask the sign bit; NaN is tested by exact pattern, so other
                 // NaN encodings are not among them.
-                return (SUB_int != 0x7FF0000000000000) && // Infinity or -Infinity
+                return ((SUB_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
                         (SUB_int != 0xFFF8000000000000) && // NaN
                         (SUB_int != 0xFFFC000000000000) && // Indefinite NaN
-                        (IN1_int != 0x7FF0000000000000) && // NaN
+                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
                         (IN1_int != 0xFFF8000000000000) && // NaN
                         (IN1_int != 0xFFFC000000000000) && // Indefinite NaN
-                        (IN2_int != 0x7FF0000000000000) && // NaN
+                        ((IN2_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
                         (IN2_int != 0xFFF8000000000000) && // NaN
                         (IN2_int != 0xFFFC000000000000);   // Indefinite NaN
             }

@@ -76,12 +76,11 @@ namespace ProConOS_eCLR
                 ulong IN1_int = *((ulong*)(&IN1));
                 ulong tan_int = *((ulong*)(&tan));
                 
-                // Only exact patterns are rejected, in both the tangent and the input; the sign
-                // bit is not masked.
-                return (tan_int != 0x7FF0000000000000) && // Infinity or -Infinity
+                // The tangent and the input are checked; the infinity tests mask the sign bit.
+                return ((tan_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
                         (tan_int != 0xFFF8000000000000) && // NaN
                         (tan_int != 0xFFFC000000000000) && // Indefinite NaN
-                        (IN1_int != 0x7FF0000000000000) && // NaN
+                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
                         (IN1_int != 0xFFF8000000000000) && // NaN
                         (IN1_int != 0xFFFC000000000000);   // Indefinite NaN
             }

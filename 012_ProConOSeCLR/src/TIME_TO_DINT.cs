@@ -4,7 +4,7 @@ using System.Iec61131Lib;
 namespace ProConOS_eCLR
 {
     /// <summary>
-    /// The conversion ignores IN and always returns 0.
+    /// TIME in milliseconds as DINT; a TIME above int.MaxValue wraps to a negative value.
     /// </summary>
     [FUNCTION("DINT", IsInline = true)]
     public static class TIME_TO_DINT
@@ -15,8 +15,7 @@ namespace ProConOS_eCLR
             [VAR_INPUT("TIME")] UInt32 IN
         )
         {
-            // The value 0 is returned for every input.
-            return 0;
+            return (Int32)IN;
         }
     }
 }
