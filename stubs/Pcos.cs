@@ -1,6 +1,7 @@
 // Stand-in for the controller runtime's Eclr.Pcos namespace (the host program is not rebuilt):
 // its memory areas M1, M2 and M3 with the views on them, the domain that loads and aborts the
-// program, the clock, and the types that the scheduler code in 004 uses. Only what is called is here.
+// program and updates the I/O around each cycle, the clock, and the types that the scheduler code
+// in 004 uses. Only what is called is here.
 using System;
 using System.Diagnostics;
 using System.Iec61131Lib;
@@ -207,12 +208,16 @@ namespace Eclr.Pcos
         {
         }
 
+        /// <summary>Before the task runs: the I/O drivers bring in the inputs.</summary>
         public static void PreCycle()
         {
+            ProConOS_eCLR.eclriodrv_AXIO.Instance?.Input();
         }
 
+        /// <summary>After the task has run: the I/O drivers take the outputs.</summary>
         public static void PostCycle()
         {
+            ProConOS_eCLR.eclriodrv_AXIO.Instance?.Output();
         }
 
         public static void Abort(ushort code)

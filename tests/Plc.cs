@@ -38,6 +38,29 @@ namespace Tests
             Example.Runtime.Load();
         }
 
+        public static ModbusMasterProgram Master => __STD_RES.STD_TSK.MB_Master;
+
+        public static ModbusSlaveProgram Slave => __STD_RES.STD_TSK.MB_Slave;
+
+        /// <summary>Runs cycles of STD_TSK, each as the scheduler runs it: inputs, programs, outputs.</summary>
+        public static void Cycle(int n = 1)
+        {
+            for (int i = 0; i < n; i++) __STD_TSK.__EclrObj.Proc();
+        }
+
+        /// <summary>Runs cycles of STD_TSK until the condition holds, at most for the given time.</summary>
+        public static bool CycleUntil(System.Func<bool> done, int ms)
+        {
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!done())
+            {
+                if (sw.ElapsedMilliseconds > ms) return false;
+                Cycle();
+                System.Threading.Thread.Sleep(2);
+            }
+            return true;
+        }
+
         /// <summary>Calls one of the resource's exported methods, as the runtime does.</summary>
         public static void Export(string name, params object[] args)
         {

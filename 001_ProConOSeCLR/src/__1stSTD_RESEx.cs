@@ -295,6 +295,9 @@ public class __DataAreas
     M1_0000ea60_000000c8 = RenbeTo.SystemMemory.GetMemPtr();
     M2_00000000_00000004 = Eclr.Pcos.M2_1.GetMemPtr();
     M3_0000ee48_00000064 = RenbeTo.SharedMemory.GetMemPtr();
+    // The process images of the Axioline serial modules, 40 bytes in and 40 bytes out.
+    I_00000000_00000028 = eclriodrv_AXIO.GetInputPtr();
+    Q_00000000_00000028 = eclriodrv_AXIO.GetOutputPtr();
   }
 
   public unsafe static void* M1_00000000_00000010;
@@ -305,4 +308,6 @@ public class __DataAreas
   public unsafe static void* M1_0000ea60_000000c8;
   public unsafe static void* M2_00000000_00000004;
   public unsafe static void* M3_0000ee48_00000064;
+  public unsafe static void* I_00000000_00000028;
+  public unsafe static void* Q_00000000_00000028;
 }

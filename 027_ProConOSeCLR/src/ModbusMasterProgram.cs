@@ -191,7 +191,35 @@ namespace ProConOS_eCLR {
             this.MB_RTU_DiagInfo_EN_1.rctor();
         }
         
-        public void __Process() {
+        /// <summary>
+        /// One cycle: the receive block takes what the module received, the send block hands on
+        /// what is to be sent. The serial interface is a field of this program, so its address
+        /// is fixed while the blocks run.
+        /// </summary>
+        public unsafe void __Process() {
+            fixed (MB2_AXL_RSUNI2_UDT_IF* pSerialIF = &this.udtSerialIF_Master) {
+                this.MB_AXL_RS_UNI_REC_1.xActivate = true;
+                this.MB_AXL_RS_UNI_REC_1.udtSerialIF = pSerialIF;
+                this.MB_AXL_RS_UNI_REC_1.arrInputData = ResGlobalVars.RS_UNI_1_IN;
+                this.MB_AXL_RS_UNI_REC_1.arrOutputData = ResGlobalVars.RS_UNI_1_OUT;
+                this.MB_AXL_RS_UNI_REC_1.__Process();
+                this.xActive_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.xActive;
+                this.xBusy_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.xBusy;
+                this.xError_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.xError;
+                this.wDiagCode_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.wDiagcode;
+                this.wAddDiagCode_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.wAddDiagCode;
+
+                this.MB_AXL_RS_UNI_SND_1.xActivate = true;
+                this.MB_AXL_RS_UNI_SND_1.udtSerialIF = pSerialIF;
+                this.MB_AXL_RS_UNI_SND_1.arrInputData = ResGlobalVars.RS_UNI_1_IN;
+                this.MB_AXL_RS_UNI_SND_1.arrOutputData = ResGlobalVars.RS_UNI_1_OUT;
+                this.MB_AXL_RS_UNI_SND_1.__Process();
+                this.xActive_RSUNI_SND = this.MB_AXL_RS_UNI_SND_1.xActive;
+                this.xBusy_RSUNI_SND = this.MB_AXL_RS_UNI_SND_1.xBusy;
+                this.xError_RSUNI_SND = this.MB_AXL_RS_UNI_SND_1.xError;
+                this.wDiagCode_RSUNI_SND = this.MB_AXL_RS_UNI_SND_1.wDiagcode;
+                this.wAddDiagCode_RSUNI_SND = this.MB_AXL_RS_UNI_SND_1.wAddDiagCode;
+            }
         }
     }
 }

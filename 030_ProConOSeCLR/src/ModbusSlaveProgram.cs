@@ -75,9 +75,38 @@ namespace ProConOS_eCLR
 			MB_AXL_RS_UNI_SND_1.rctor();
 			WordCount_1.rctor();
 		}
-		public void __Process()
+		/// <summary>
+		/// One cycle: the receive block takes what the module received, the send block hands on
+		/// what is to be sent. The serial interface is a field of this program, so its address is
+		/// fixed while the blocks run.
+		/// </summary>
+		public unsafe void __Process()
 		{
 			WordCount_1.__Process();
+			fixed (MB2_AXL_RSUNI2_UDT_IF* pSerialIF = &udtSerialIF_Slave)
+			{
+				MB_AXL_RS_UNI_REC_1.xActivate = true;
+				MB_AXL_RS_UNI_REC_1.udtSerialIF = pSerialIF;
+				MB_AXL_RS_UNI_REC_1.arrInputData = ResGlobalVars.RS_UNI_2_IN;
+				MB_AXL_RS_UNI_REC_1.arrOutputData = ResGlobalVars.RS_UNI_2_OUT;
+				MB_AXL_RS_UNI_REC_1.__Process();
+				xActive_RSUNI_REC = MB_AXL_RS_UNI_REC_1.xActive;
+				xBusy_RSUNI_REC = MB_AXL_RS_UNI_REC_1.xBusy;
+				xError_RSUNI_REC = MB_AXL_RS_UNI_REC_1.xError;
+				wDiagCode_RSUNI_REC = MB_AXL_RS_UNI_REC_1.wDiagcode;
+				wAddDiagCode_RSUNI_REC = MB_AXL_RS_UNI_REC_1.wAddDiagCode;
+
+				MB_AXL_RS_UNI_SND_1.xActivate = true;
+				MB_AXL_RS_UNI_SND_1.udtSerialIF = pSerialIF;
+				MB_AXL_RS_UNI_SND_1.arrInputData = ResGlobalVars.RS_UNI_2_IN;
+				MB_AXL_RS_UNI_SND_1.arrOutputData = ResGlobalVars.RS_UNI_2_OUT;
+				MB_AXL_RS_UNI_SND_1.__Process();
+				xActive_RSUNI_SND = MB_AXL_RS_UNI_SND_1.xActive;
+				xBusy_RSUNI_SND = MB_AXL_RS_UNI_SND_1.xBusy;
+				xError_RSUNI_SND = MB_AXL_RS_UNI_SND_1.xError;
+				wDiagCode_RSUNI_SND = MB_AXL_RS_UNI_SND_1.wDiagcode;
+				wAddDiagCode_RSUNI_SND = MB_AXL_RS_UNI_SND_1.wAddDiagCode;
+			}
 		}
 	}
 }
