@@ -21,7 +21,18 @@ namespace Example
             Print("STD_TSK.MB_Master", task.MB_Master);
             Print("STD_TSK.MB_Slave", task.MB_Slave);
             Print("STD_TSK.MB_Slave.WordCount_1", task.MB_Slave.WordCount_1);
+            fixed (ushort* p = &task.MB_Master.arrReadData_FC3.Anchor)
+                PrintWords("STD_TSK.MB_Master.arrReadData_FC3", p, arrModbus2_W_1_125.LB, 1, task.MB_Master.iDataCount_FC3);
+            fixed (ushort* p = &task.MB_Slave.udtHoldingReg_Slave.Anchor)
+                PrintWords("STD_TSK.MB_Slave.udtHoldingReg_Slave", p, arrModbus2_w_0_1999.LB, 10, 20);
             return 0;
+        }
+
+        /// <summary>Prints the elements from..to of an array of words with lower bound lb.</summary>
+        private static unsafe void PrintWords(string path, ushort* p, int lb, int from, int to)
+        {
+            for (int i = from; i <= to; i++)
+                Console.WriteLine("{0}[{1}] = {2}", path, i, p[i - lb]);
         }
 
         /// <summary>Prints the elementary variables and strings of an instance, one per line.</summary>

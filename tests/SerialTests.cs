@@ -1,32 +1,13 @@
 using System.Linq;
 using ProConOS_eCLR;
 using Xunit;
+using static Tests.Modbus;
 
 namespace Tests
 {
     /// <summary>The receive and send blocks of both programs on the one serial line.</summary>
     public unsafe class SerialTests
     {
-        private static void Send(ref MB2_AXL_RSUNI2_UDT_IF serialIF, byte[] frame)
-        {
-            fixed (byte* p = &serialIF.arrSendData.Anchor)
-            {
-                for (int i = 0; i < frame.Length; i++) p[i] = frame[i];
-            }
-            serialIF.uiSendLength = (ushort)frame.Length;
-            serialIF.xSend = true;
-        }
-
-        private static byte[] Received(ref MB2_AXL_RSUNI2_UDT_IF serialIF)
-        {
-            byte[] data = new byte[serialIF.uiRcvDataLength];
-            fixed (byte* p = &serialIF.arrRcvData.Anchor)
-            {
-                for (int i = 0; i < data.Length; i++) data[i] = p[i];
-            }
-            return data;
-        }
-
         private static void LoadWithModbusOff()
         {
             Plc.Load();

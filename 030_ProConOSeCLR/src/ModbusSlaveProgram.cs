@@ -4,7 +4,7 @@ namespace ProConOS_eCLR
 {
 	/// <summary>
 	/// Program instance holding the Modbus RTU slave, its serial receive and send blocks, and the
-	/// register and bit areas it serves; only the fields and init routines are defined here.
+	/// register and bit areas it serves.
 	/// </summary>
 	[PROGRAM]
 	public class ModbusSlaveProgram
@@ -76,15 +76,24 @@ namespace ProConOS_eCLR
 			WordCount_1.rctor();
 		}
 		/// <summary>
-		/// One cycle: the receive block takes what the module received, the send block hands on
-		/// what is to be sent. The serial interface is a field of this program, so its address is
-		/// fixed while the blocks run.
+		/// One cycle: the receive block takes what the module received, the slave answers a
+		/// complete request from its areas, the send block hands the answer on. The serial
+		/// interface and the areas are fields of this program, so their addresses are fixed while
+		/// the blocks run.
 		/// </summary>
 		public unsafe void __Process()
 		{
+			xActivate_Slave = xActivate_Slave_Manual;
+			// The counter goes into holding register 10, the first that the master reads.
 			WordCount_1.__Process();
 			fixed (MB2_AXL_RSUNI2_UDT_IF* pSerialIF = &udtSerialIF_Slave)
+			fixed (arrModbus2_w_0_1999* pHoldingReg = &udtHoldingReg_Slave)
+			fixed (arrModbus2_w_2000_2999* pInputReg = &udtInputReg_Slave)
+			fixed (arrModbus2_x_3000_3999* pOutputBits = &udtOutputBits_Slave)
+			fixed (arrModbus2_x_4000_4999* pInputBits = &udtInputBits_Slave)
 			{
+				(&pHoldingReg->Anchor)[10 - arrModbus2_w_0_1999.LB] = WordCount_1.wValue;
+
 				MB_AXL_RS_UNI_REC_1.xActivate = true;
 				MB_AXL_RS_UNI_REC_1.udtSerialIF = pSerialIF;
 				MB_AXL_RS_UNI_REC_1.arrInputData = ResGlobalVars.RS_UNI_2_IN;
@@ -95,6 +104,23 @@ namespace ProConOS_eCLR
 				xError_RSUNI_REC = MB_AXL_RS_UNI_REC_1.xError;
 				wDiagCode_RSUNI_REC = MB_AXL_RS_UNI_REC_1.wDiagcode;
 				wAddDiagCode_RSUNI_REC = MB_AXL_RS_UNI_REC_1.wAddDiagCode;
+
+				MB_RTU_Slave_1.xActivate = xActivate_Slave;
+				MB_RTU_Slave_1.xReset = xReset_Slave;
+				MB_RTU_Slave_1.uiSlaveAddress = uiSlaveAddress;
+				MB_RTU_Slave_1.uiOffset = uiOffset_Slave;
+				MB_RTU_Slave_1.udtHoldingRegisters = pHoldingReg;
+				MB_RTU_Slave_1.udtInputRegisters = pInputReg;
+				MB_RTU_Slave_1.udtOutputBits = pOutputBits;
+				MB_RTU_Slave_1.udtInputBits = pInputBits;
+				MB_RTU_Slave_1.udtSerialIF = pSerialIF;
+				MB_RTU_Slave_1.__Process();
+				xActive_Slave = MB_RTU_Slave_1.xActive;
+				xBusy_Slave = MB_RTU_Slave_1.xBusy;
+				uiNoOfTransac_Slave = MB_RTU_Slave_1.uiNoOfTransactions;
+				xError_Slave = MB_RTU_Slave_1.xError;
+				wDiagCode_Slave = MB_RTU_Slave_1.wDiagCode;
+				wAddDiagCode_Slave = MB_RTU_Slave_1.wAddDiagCode;
 
 				MB_AXL_RS_UNI_SND_1.xActivate = true;
 				MB_AXL_RS_UNI_SND_1.udtSerialIF = pSerialIF;
