@@ -11,6 +11,8 @@ namespace Example
         {
             double seconds = args.Length > 0 ? double.Parse(args[0], CultureInfo.InvariantCulture) : 5;
             Runtime.Load();
+            // The operator switches the master on, as from an online view.
+            __STD_RES.STD_TSK.MB_Master.xActivate_Master_Manual = true;
             Runtime.Run(TimeSpan.FromSeconds(seconds));
 
             Console.WriteLine("PLC_SYS_TICK_CNT = {0}", *ResGlobalVars.PLC_SYS_TICK_CNT);

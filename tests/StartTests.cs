@@ -18,6 +18,7 @@ namespace Tests
             Assert.True(*ResGlobalVars.PLC_SYS_TICK_CNT > ticks + 500);
             Assert.Equal("STD_TSK", new string((sbyte*)&ResGlobalVars.PLC_TASK_1->TaskName.Anchor, 0, ResGlobalVars.PLC_TASK_1->TNameSize));
             Assert.True(__STD_RES.STD_TSK.MB_Slave.WordCount_1.wValue >= 2);
+            Assert.True(__STD_RES.STD_TSK.MB_Master.xActive_RSUNI_REC && __STD_RES.STD_TSK.MB_Slave.xActive_Slave);
         }
     }
 }

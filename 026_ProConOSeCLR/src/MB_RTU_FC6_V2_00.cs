@@ -107,5 +107,100 @@ namespace ProConOS_eCLR
         public void rctor()
         {
         }
+
+        /// <summary>
+        /// On a rising xSendRequest, or each tPollInterval while xEnablePoll, waits until the
+        /// master is active and free, places its write request in udtMbData and checks that the
+        /// answer echoes wValue. 16#C301: the echo differs (add code: echoed value); else the
+        /// master's codes.
+        /// </summary>
+        public unsafe void __Process()
+        {
+            R_TRIG_xActivate.CLK = xActivate;
+            R_TRIG_xActivate.__Process();
+            F_TRIG_xActivate.CLK = xActivate;
+            F_TRIG_xActivate.__Process();
+            R_TRIG_udtMbData_xReset.CLK = udtMbData->xReset;
+            R_TRIG_udtMbData_xReset.__Process();
+            if (F_TRIG_xActivate.Q || R_TRIG_udtMbData_xReset.Q)
+            {
+                if (iStep != 0)
+                {
+                    udtMbData->xSendRequest = false;
+                    udtMbData->xFC_Busy = false;
+                }
+                iStep = 0;
+                xSendRequest_int = false;
+                xDone = false;
+                xError = false;
+                wDiagCode = 0;
+                wAddDiagCode = 0;
+            }
+            R_TRIG_xSendRequest.CLK = xSendRequest;
+            R_TRIG_xSendRequest.__Process();
+            TON_Polling.IN = xActivate && xEnablePoll && !xTON_Poll;
+            TON_Polling.PT = tPollInterval;
+            TON_Polling.__Process();
+            xTON_Poll = TON_Polling.Q;
+            if (!xActivate)
+            {
+                xActive = false;
+                xBusy = false;
+                return;
+            }
+            xActive = true;
+            if (R_TRIG_xSendRequest.Q || xTON_Poll)
+            {
+                xSendRequest_int = true;
+            }
+            if (iStep == 0 && xSendRequest_int && udtMbData->xMasterActive && !udtMbData->xMasterBusy
+                && !udtMbData->xFC_Busy)
+            {
+                xSendRequest_int = false;
+                xDone = false;
+                udtMbData->xFC_Busy = true;
+                udtMbData->uiSlaveAddress = uiSlaveAddress;
+                udtMbData->iFunctionCode = 6;
+                udtMbData->uiStartAddress = uiStartAddress;
+                udtMbData->iSndDataCount = 1;
+                udtMbData->iExpDataCount = 1;
+                (&udtMbData->arrData.Anchor)[0] = wValue;
+                udtMbData->xSendRequest = true;
+                iStep = 1;
+            }
+            else if (iStep == 1 && (udtMbData->xNDR || udtMbData->xMB_Error))
+            {
+                j = (short)(&udtMbData->arrData.Anchor)[0];
+                if (udtMbData->xNDR && (ushort)j == wValue)
+                {
+                    xDone = true;
+                    xError = false;
+                    wDiagCode = 0;
+                    wAddDiagCode = 0;
+                }
+                else if (udtMbData->xNDR)
+                {
+                    xError = true;
+                    wDiagCode = 0xC301;
+                    wAddDiagCode = (ushort)j;
+                }
+                else
+                {
+                    xError = true;
+                    wDiagCode = udtMbData->wMasterDiagCode;
+                    wAddDiagCode = udtMbData->wMasterAddDiagCode;
+                }
+                udtMbData->xSendRequest = false;
+                iStep = 2;
+            }
+            else if (iStep == 2)
+            {
+                // The master is left free one cycle after the request falls, so that the next
+                // request rises again.
+                udtMbData->xFC_Busy = false;
+                iStep = 0;
+            }
+            xBusy = iStep != 0 || xSendRequest_int;
+        }
     }
 }

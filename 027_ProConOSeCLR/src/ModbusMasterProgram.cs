@@ -145,6 +145,7 @@ namespace ProConOS_eCLR {
             this.MB_RTU_FC6_1.__Init();
             this.MB_AXL_RS_UNI_SND_1.__Init();
             this.MB_RTU_DiagInfo_EN_1.__Init();
+            this.strDiagInfo_Master.ctor();
             this.xActivate_Master_Manual = false;
             this.xAuto_CRC_Master = false;
             // Poll interval of 1000 with a master timeout of 3000, so a missing reply is reported
@@ -192,12 +193,20 @@ namespace ProConOS_eCLR {
         }
         
         /// <summary>
-        /// One cycle: the receive block takes what the module received, the send block hands on
-        /// what is to be sent. The serial interface is a field of this program, so its address
-        /// is fixed while the blocks run.
+        /// One cycle: the receive block takes what the module received, the master checks an
+        /// answer or sends the next request, FC3 and FC6 place their requests and take their
+        /// answers, the diagnosis block writes the text, the send block hands on what is to be
+        /// sent. The master and its requests follow xActivate_Master_Manual, the serial blocks
+        /// always run. The serial interface, the Modbus data and the read data are fields of this
+        /// program, so their addresses are fixed while the blocks run.
         /// </summary>
         public unsafe void __Process() {
-            fixed (MB2_AXL_RSUNI2_UDT_IF* pSerialIF = &this.udtSerialIF_Master) {
+            this.xActivate_Master = this.xActivate_Master_Manual;
+            this.xActivate_FC3 = this.xActivate_Master;
+            this.xActivate_FC6 = this.xActivate_Master;
+            fixed (MB2_AXL_RSUNI2_UDT_IF* pSerialIF = &this.udtSerialIF_Master)
+            fixed (udtModbus2_Data* pMbData = &this.udtMbData_Master)
+            fixed (arrModbus2_W_1_125* pReadData = &this.arrReadData_FC3) {
                 this.MB_AXL_RS_UNI_REC_1.xActivate = true;
                 this.MB_AXL_RS_UNI_REC_1.udtSerialIF = pSerialIF;
                 this.MB_AXL_RS_UNI_REC_1.arrInputData = ResGlobalVars.RS_UNI_1_IN;
@@ -208,6 +217,58 @@ namespace ProConOS_eCLR {
                 this.xError_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.xError;
                 this.wDiagCode_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.wDiagcode;
                 this.wAddDiagCode_RSUNI_REC = this.MB_AXL_RS_UNI_REC_1.wAddDiagCode;
+
+                this.MB_RTU_Master_1.xActivate = this.xActivate_Master;
+                this.MB_RTU_Master_1.xReset = this.xReset_Master;
+                this.MB_RTU_Master_1.xAuto_CRC = this.xAuto_CRC_Master;
+                this.MB_RTU_Master_1.tTimeout = this.tTimeout_Master;
+                this.MB_RTU_Master_1.udtSerialIF = pSerialIF;
+                this.MB_RTU_Master_1.udtMbData = pMbData;
+                this.MB_RTU_Master_1.__Process();
+                this.xActive_Master = this.MB_RTU_Master_1.xActive;
+                this.xBusy_Master = this.MB_RTU_Master_1.xBusy;
+                this.uiReqCount_Master = this.MB_RTU_Master_1.uiRequestsCounter;
+                this.uiRespCount_Master = this.MB_RTU_Master_1.uiResponsesCounter;
+                this.xError_Master = this.MB_RTU_Master_1.xError;
+                this.wDiagCode_Master = this.MB_RTU_Master_1.wDiagCode;
+                this.wAddDiagCode_Master = this.MB_RTU_Master_1.wAddDiagCode;
+
+                this.MB_RTU_FC3_1.xActivate = this.xActivate_FC3;
+                this.MB_RTU_FC3_1.xSendRequest = this.xSendRequest_FC3;
+                this.MB_RTU_FC3_1.xEnablePoll = this.xEnablePoll_FC3;
+                this.MB_RTU_FC3_1.tPollInterval = this.tPollInterval_FC3;
+                this.MB_RTU_FC3_1.uiSlaveAddress = this.uiSlaveAddr_FC3;
+                this.MB_RTU_FC3_1.uiStartAddress = this.uiStartAddr_FC3;
+                this.MB_RTU_FC3_1.iDataCount = this.iDataCount_FC3;
+                this.MB_RTU_FC3_1.arrReadData = pReadData;
+                this.MB_RTU_FC3_1.udtMbData = pMbData;
+                this.MB_RTU_FC3_1.__Process();
+                this.xActive_FC3 = this.MB_RTU_FC3_1.xActive;
+                this.xBusy_FC3 = this.MB_RTU_FC3_1.xBusy;
+                this.xDone_FC3 = this.MB_RTU_FC3_1.xDone;
+                this.xError_FC3 = this.MB_RTU_FC3_1.xError;
+                this.wDiagCode_FC3 = this.MB_RTU_FC3_1.wDiagCode;
+                this.wAddDiagCode_FC3 = this.MB_RTU_FC3_1.wAddDiagCode;
+
+                this.MB_RTU_FC6_1.xActivate = this.xActivate_FC6;
+                this.MB_RTU_FC6_1.xSendRequest = this.xSendRequest_FC6;
+                this.MB_RTU_FC6_1.xEnablePoll = this.xEnablePoll_FC6;
+                this.MB_RTU_FC6_1.tPollInterval = this.tPollInterval_FC6;
+                this.MB_RTU_FC6_1.uiSlaveAddress = this.uiSlaveAddr_FC6;
+                this.MB_RTU_FC6_1.uiStartAddress = this.uiStartAddr_FC6;
+                this.MB_RTU_FC6_1.wValue = this.wValue_FC6;
+                this.MB_RTU_FC6_1.udtMbData = pMbData;
+                this.MB_RTU_FC6_1.__Process();
+                this.xActive_FC6 = this.MB_RTU_FC6_1.xActive;
+                this.xBusy_FC6 = this.MB_RTU_FC6_1.xBusy;
+                this.xDone_FC6 = this.MB_RTU_FC6_1.xDone;
+                this.xError_FC6 = this.MB_RTU_FC6_1.xError;
+                this.wDiagCode_FC6 = this.MB_RTU_FC6_1.wDiagCode;
+                this.wAddDiagCode_FC6 = this.MB_RTU_FC6_1.wAddDiagCode;
+
+                this.MB_RTU_DiagInfo_EN_1.udtMbData = pMbData;
+                this.MB_RTU_DiagInfo_EN_1.__Process();
+                IecStringEx.Copy(ref this.MB_RTU_DiagInfo_EN_1.strDiagInfo.s, ref this.strDiagInfo_Master.s);
 
                 this.MB_AXL_RS_UNI_SND_1.xActivate = true;
                 this.MB_AXL_RS_UNI_SND_1.udtSerialIF = pSerialIF;
