@@ -5,8 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Iec61131Lib;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 using Eclr.Pcos;
 
 namespace Eclr

@@ -5,7 +5,6 @@
 using System;
 using System.Diagnostics;
 using System.Iec61131Lib;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 
