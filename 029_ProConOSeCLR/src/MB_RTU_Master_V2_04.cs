@@ -231,9 +231,6 @@ namespace ProConOS_eCLR
 			if (R_TRIG_xSendRequest.Q) {
 				xSendRequest_int = true;
 			}
-			R_TRIG_SerialIF_NDR.CLK = udtSerialIF->xNDR;
-			R_TRIG_SerialIF_NDR.__Process();
-			xSerialIF_NDR_int = udtSerialIF->xNDR;
 
 			byte* pSnd = &udtSerialIF->arrSendData.Anchor;
 			byte* pRcv = &udtSerialIF->arrRcvData.Anchor;
@@ -268,7 +265,6 @@ namespace ProConOS_eCLR
 				TON_TimeoutMaster.__Process();
 				xTimeoutMaster = TON_TimeoutMaster.Q;
 				iRcvDataLength_int = (short)udtSerialIF->uiRcvDataLength;
-				xEmpty = iRcvDataLength_int == 0;
 				if (iRcvDataLength_int >= 2) {
 					iFunctionCodeResponse = pRcv[1];
 					// An exception answer has 5 bytes, an answer its length by function code.

@@ -247,8 +247,6 @@ namespace ProConOS_eCLR
 			{
 				NoOfSentResponses++;
 			}
-			R_TRIG_rcv.CLK = udtSerialIF->xNDR;
-			R_TRIG_rcv.__Process();
 			xRsRcv = udtSerialIF->xNDR;
 			if (xRsRcv)
 			{
