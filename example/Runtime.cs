@@ -26,13 +26,16 @@ namespace Example
             Resource.Run();
         }
 
-        /// <summary>Calls the scheduler about once a millisecond for the given time.</summary>
+        /// <summary>
+        /// Calls the scheduler about once a millisecond for the given time, while the resource runs:
+        /// after Stop or an abort no task starts until Run.
+        /// </summary>
         public static void Run(TimeSpan time)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (sw.Elapsed < time)
             {
-                Resource.Schedule();
+                if (Resource.state == ResourceState.Running) Resource.Schedule();
                 Thread.Sleep(1);
             }
         }
