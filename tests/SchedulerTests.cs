@@ -72,6 +72,7 @@ namespace Tests
             int runs = 0;
             Task t = Resource.CreateTask("CYC", TaskType.Cyclic, 2, () => { runs++; Thread.Sleep(2); },
                                          (TInfo*)ResGlobalVars.PLC_TASK_2);
+            Resource.CreateTask("EVT", TaskType.TaskEvent, 2, () => { }, (TInfo*)ResGlobalVars.PLC_TASK_3);
             t.SetTaskPeriod(5000);
             t.SetWatchdog(50000);
             Resource.Run();
@@ -81,6 +82,7 @@ namespace Tests
             Assert.Equal(4, runs);
             Task_Info_eCLR* info = ResGlobalVars.PLC_TASK_2;
             Assert.Equal("CYC", new string((sbyte*)&info->TaskName.Anchor, 0, info->TNameSize));
+            Assert.Equal("EVT", new string((sbyte*)&ResGlobalVars.PLC_TASK_3->TaskName.Anchor, 0, ResGlobalVars.PLC_TASK_3->TNameSize));
             Assert.Equal(16, info->TaskPrio);
             Assert.Equal(5000, info->TaskPeriod_us);
             Assert.Equal(5, info->TaskPeriod);

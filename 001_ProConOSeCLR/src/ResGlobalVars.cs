@@ -401,12 +401,12 @@ namespace ProConOS_eCLR {
             // This area starts at 0x1388, which is 5000, matching the AT address of task 1.
             PLC_TASK_1 = ((Task_Info_eCLR*)__DataAreas.M1_00001388_00000080);
             PLC_TASK_2 = ((Task_Info_eCLR*)__DataAreas.M1_00001408_00000080);
-            PLC_TASK_3 = ((Task_Info_eCLR*)__DataAreas.M1_00001408_00000080);
-            PLC_TASK_4 = ((Task_Info_eCLR*)__DataAreas.M1_00001408_00000080);
-            PLC_TASK_5 = ((Task_Info_eCLR*)__DataAreas.M1_00001408_00000080);
-            PLC_TASK_6 = ((Task_Info_eCLR*)__DataAreas.M1_00001408_00000080);
-            PLC_TASK_7 = ((Task_Info_eCLR*)__DataAreas.M1_00001408_00000080);
-            PLC_TASK_8 = ((Task_Info_eCLR*)__DataAreas.M1_00001408_00000080);
+            PLC_TASK_3 = ((Task_Info_eCLR*)((byte*)__DataAreas.M1_00001408_00000080 + 128));
+            PLC_TASK_4 = ((Task_Info_eCLR*)((byte*)__DataAreas.M1_00001408_00000080 + 256));
+            PLC_TASK_5 = ((Task_Info_eCLR*)((byte*)__DataAreas.M1_00001408_00000080 + 384));
+            PLC_TASK_6 = ((Task_Info_eCLR*)((byte*)__DataAreas.M1_00001408_00000080 + 512));
+            PLC_TASK_7 = ((Task_Info_eCLR*)((byte*)__DataAreas.M1_00001408_00000080 + 640));
+            PLC_TASK_8 = ((Task_Info_eCLR*)((byte*)__DataAreas.M1_00001408_00000080 + 768));
             // Every offset in this area is the AT address minus 60000, for example 60112 minus
             // 60000 gives 112.
             LICENSE = ((uint*)((byte*)__DataAreas.M1_0000ea60_000000c8 + 112));
