@@ -136,14 +136,10 @@ namespace Tests
         }
 
         [Fact]
-        public void CpuLoadOverTheMaximumAborts()
+        public void CpuLoadOverTheDefaultMaximumAborts()
         {
             Plc.Reset();
             Environment.Threading = true;
-            Plc.Mem->MinFrTm = 4000;
-            Plc.Mem->MinLdTm = 3000000;
-            Plc.Mem->MaxLdTm = 20000;
-            Plc.Mem->LdCalcTm = 100000;
             Resource.Init(7);
             Task t = Resource.CreateTask("BUSY", TaskType.Cyclic, 2, () => Thread.Sleep(30), null);
             t.SetTaskPeriod(1000);

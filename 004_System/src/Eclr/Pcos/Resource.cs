@@ -87,7 +87,7 @@ namespace Eclr.Pcos
                     // Set the default values
                     pMm->MinFrTm = 4000;
                     pMm->MinLdTm = 3000000;
-                    pMm->MaxLdTm = 8000000;
+                    pMm->MaxLdTm = 800000;
                     pMm->LdCalcTm = 1000000;
                 }
 
@@ -304,7 +304,7 @@ namespace Eclr.Pcos
         {
             state = ResourceState.Stopped;
             // set Global Variables n Mode  
-            M1_1.m1_1.modeRUN = 0; M1_1.m1_1.modeSTOP = 1;
+            M1_1.m1_1.modeRUN = 0; M1_1.m1_1.modeSTOP = 1; M1_1.m1_1.modeHALT = 0;
             // Phase2.9
             LoadCount = 0;
             DefaultCycle = 0;
@@ -475,9 +475,8 @@ namespace Eclr.Pcos
             currentCpuLoadTm -= (int)timeDiff;	// calc remaining time to next load period check
             if (currentCpuLoadTm < 0)
             {
-                // Example: with the defaults, busy time above 8000000 us within one window aborts
-                // the resource. Because the window is 1000000 us, this check cannot trigger with
-                // those values.
+                // Example: with the defaults, busy time above 800000 us within one window of
+                // 1000000 us aborts the resource.
                 LoadCount = cpuLoadCounter;	// read min (!) free capacity, reset values at run, overflow and error
                 {
                     /* check for overload */
