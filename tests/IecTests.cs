@@ -41,6 +41,22 @@ namespace Tests
             Assert.Equal(42, B_BCD_TO_INT.__Process((byte)0x42));
             Assert.Equal(1500, TIME_TO_DINT.__Process(1500u));
             Assert.Equal(2500u, DINT_TO_TIME.__Process(2500));
+            Assert.True(INT_TO_LREAL.__Process_ENO(out double il, (short)-1));
+            Assert.Equal(-1.0, il);
+            Assert.True(INT_TO_REAL.__Process_ENO(out float ir, (short)-1));
+            Assert.Equal(-1f, ir);
+            Assert.True(REAL_TO_LREAL.__Process_ENO(out double rl, -1.5f));
+            Assert.Equal(-1.5, rl);
+            Assert.Equal(70000.0, UDINT_TO_LREAL.__Process(70000u));
+            Assert.True(UDINT_TO_LREAL.__Process_ENO(out double ul, 70000u));
+            Assert.Equal(70000.0, ul);
+            Assert.True(UDINT_TO_LINT.__Process_ENO(out long ulg, 70000u));
+            Assert.Equal(70000L, ulg);
+            Assert.False(ULINT_TO_UINT.__Process_ENO(out ushort uu, 70000UL));
+            Assert.Equal(4464, uu);
+            long big = (1L << 60) + (1L << 36) + 1;
+            Assert.False(LINT_TO_REAL.__Process_ENO(out float lr, big));
+            Assert.Equal(LINT_TO_REAL.__Process(big), lr);
 
             IecString80 str = S(""), format = S("%02X");
             BYTE_TO_STRING.__Process(ref str.s, 10, ref format.s);
@@ -226,6 +242,8 @@ namespace Tests
             Assert.True(MUL.__Process_ENO(out ushort mulwOk, (ushort)255, (ushort)257));
             Assert.False(MUL.__Process_ENO(out float mulf, float.PositiveInfinity, 1f));
             Assert.False(DIV.__Process_ENO(out int div, 7, 0));
+            Assert.False(DIV.__Process_ENO(out int divMin, int.MinValue, -1));
+            Assert.False(DIV_T_AN.__Process_ENO(out uint dtn, 1000u, -2L));
             Assert.False(MOD.__Process_ENO(out short mod, 7, 0));
             Assert.Equal(7, mod);
             Assert.False(NEG.__Process_ENO(out sbyte neg, sbyte.MinValue));

@@ -115,14 +115,15 @@ namespace ProConOS_eCLR {
 		}
 
 		public static bool __Process_ENO(out int DIV, [NameVisible(false)][VAR_INPUT("DINT", true)]int IN1, [NameVisible(false)][VAR_INPUT("DINT", true)]int IN2) {
-			// Only a zero divisor is rejected here; other inputs return true.
+			// A zero divisor and int.MinValue / -1, whose quotient does not fit, are rejected.
 			if (IN2 == 0) {
 				DIV = IN1;
 				return false;
 			} else {
-				DIV = IN1 / IN2;
+				long tmp = (long)IN1 / IN2;
+				DIV = (int)tmp;
 
-				return true;
+				return tmp <= Int32.MaxValue;
 			}
 		}
 

@@ -115,7 +115,7 @@ namespace ProConOS_eCLR {
 		}
 
 		/// <summary>
-		/// On a zero divisor OUT is IN1 and ENO is false.
+		/// On a zero divisor OUT is IN1 and ENO is false; a negative divisor also gives false.
 		/// </summary>
 		public static bool __Process_ENO(out uint DIV, [NameVisible(false)][VAR_INPUT("TIME")]uint IN1, [NameVisible(false)][VAR_INPUT("LINT", true)]long IN2) {
 			if (IN2 == 0) {
@@ -123,6 +123,9 @@ namespace ProConOS_eCLR {
 				return false;
 			}
 			DIV = (uint)((long)IN1 / IN2);
+			if (IN2 < 0) {
+				return false;
+			}
 			return true;
 		}
 

@@ -12,7 +12,7 @@ namespace ProConOS_eCLR
             return IN;
         }
 
-        public static bool __Process_ENO(out Double OUT, [VAR_INPUT("INT")][NameVisible(false)] UInt16 IN)
+        public static bool __Process_ENO(out Double OUT, [VAR_INPUT("INT")][NameVisible(false)] Int16 IN)
         {
             OUT = IN;
 

@@ -149,7 +149,8 @@ namespace ProConOS_eCLR
             }
             else
             {
-                MOD = IN1 % IN2;
+                // Widened, so int.MinValue % -1 gives 0 and does not throw.
+                MOD = (int)((long)IN1 % IN2);
                 return true;
             }
         }

@@ -11,7 +11,7 @@ namespace ProConOS_eCLR
             return IN;
         }
 
-        public static bool __Process_ENO(out Single OUT, [VAR_INPUT("LINT")][NameVisible(false)] Double IN)
+        public static bool __Process_ENO(out Single OUT, [VAR_INPUT("LINT")][NameVisible(false)] Int64 IN)
         {
             // 16777216 is 2^24, the largest range over which a float holds every integer exactly.
             // ENO is false beyond it.

@@ -22,8 +22,8 @@ double IN)
 double IN)
         {
             OUT = (ulong)(IN > 0 ? IN + 0.5 : IN - 0.5);
-            // The upper bound is 2^64 inclusive, which is one above the largest ULINT.
-            return IN >= 0 && IN <= Math.Pow(2, 64);
+            // The upper bound is 2^64 exclusive, one above the largest LWORD.
+            return IN >= 0 && IN < Math.Pow(2, 64);
         }
     }
 }

@@ -30,8 +30,8 @@ double IN)
             // pattern.
             uint returnbits = *(uint*)&returnValue;
             // The mask drops the sign, so both infinities fail, including a finite LREAL that
-            // overflows float. Only the NaN pattern 0xFFC00000 is tested.
-            bool bSimpleReal = ((returnbits & 0x7FFFFFFF) != 0x7F800000) && (returnbits != 0xFFC00000);
+            // overflows float, and so does every NaN, whose pattern lies above infinity.
+            bool bSimpleReal = ((returnbits & 0x7FFFFFFF) != 0x7F800000) && ((returnbits & 0x7FFFFFFF) <= 0x7F800000);
 
             return bSimpleReal;
         }

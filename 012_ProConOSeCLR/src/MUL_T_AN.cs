@@ -106,7 +106,7 @@ namespace ProConOS_eCLR {
         }
 
         public static uint __Process([System.Iec61131Lib.VAR_INPUT("TIME")] [System.Iec61131Lib.NameVisible(false)] uint IN1, [System.Iec61131Lib.VAR_INPUT("REAL", true)] [System.Iec61131Lib.NameVisible(false)] float IN2) {
-            return (uint)(IN1 * IN2);
+            return (uint)((double)IN1 * IN2);
         }
 
         public static unsafe bool __Process_ENO(out uint MUL, [System.Iec61131Lib.VAR_INPUT("TIME")] [System.Iec61131Lib.NameVisible(false)] uint IN1, [System.Iec61131Lib.VAR_INPUT("REAL", true)] [System.Iec61131Lib.NameVisible(false)] float IN2) {

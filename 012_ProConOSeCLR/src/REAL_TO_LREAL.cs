@@ -6,7 +6,7 @@ namespace ProConOS_eCLR {
             return IN;
         }
 
-        public static bool __Process_ENO(out double OUT, [System.Iec61131Lib.VAR_INPUT("REAL")] [System.Iec61131Lib.NameVisible(false)] ushort IN) {
+        public static bool __Process_ENO(out double OUT, [System.Iec61131Lib.VAR_INPUT("REAL")] [System.Iec61131Lib.NameVisible(false)] float IN) {
             OUT = IN;
             return true;
         }

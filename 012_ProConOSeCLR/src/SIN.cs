@@ -46,10 +46,10 @@ namespace ProConOS_eCLR
                 // bit pattern.
                 uint IN1_int = *((uint*)(&IN1));
 
-                // Masking the sign bit catches both +Infinity and -Infinity; only that single NaN
-                // bit pattern is compared, and the output itself is not checked.
+                // Masking the sign bit catches both +Infinity and -Infinity, and every NaN lies
+                // above infinity; the output itself is not checked.
                 return ((IN1_int & 0x7FFFFFFF) != 0x7f800000) && // Infinity
-                        (IN1_int != 0xFFc00000);                 // NaN 
+                        ((IN1_int & 0x7FFFFFFF) <= 0x7f800000);  // NaN 
             }
 
 
@@ -75,9 +75,10 @@ namespace ProConOS_eCLR
                 // The double's raw bits are read for an exact comparison against special patterns.
                 ulong IN1_int = *((ulong*)(&IN1));
 
-                // The infinity test masks the sign bit, so -Infinity is rejected as well.
+                // The infinity and NaN tests mask the sign bit, so -Infinity and every NaN are
+                // rejected as well.
                 return ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity
-                        (IN1_int != 0xFFF8000000000000) && // NaN
+                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) <= 0x7FF0000000000000) && // NaN
                         (IN1_int != 0xFFFC000000000000);   // Indefinite NaN
             }
         }

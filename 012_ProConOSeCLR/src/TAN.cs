@@ -45,12 +45,12 @@ namespace ProConOS_eCLR
                 uint tan_int = *((uint*)(&tan));
                 uint IN1_int = *((uint*)(&IN1));
 
-                // Infinity of either sign and the one NaN pattern are rejected, both in the
-                // tangent and in the input.
+                // Infinity and NaN of either sign are rejected, both in the tangent and in the
+                // input.
                 return ((tan_int & 0x7FFFFFFF) != 0x7f800000) && // Infinity
-                        (tan_int != 0xFFc00000)               && // NaN 
+                        ((tan_int & 0x7FFFFFFF) <= 0x7f800000) && // NaN 
                         ((IN1_int & 0x7FFFFFFF) != 0x7f800000) && // but IN1 is not infinity
-                        (IN1_int != 0xFFc00000);                  // or NaN
+                        ((IN1_int & 0x7FFFFFFF) <= 0x7f800000);   // or NaN
             }
         }
         
@@ -76,12 +76,12 @@ namespace ProConOS_eCLR
                 ulong IN1_int = *((ulong*)(&IN1));
                 ulong tan_int = *((ulong*)(&tan));
                 
-                // The tangent and the input are checked; the infinity tests mask the sign bit.
+                // The tangent and the input are checked; the infinity and NaN tests mask the sign bit.
                 return ((tan_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
-                        (tan_int != 0xFFF8000000000000) && // NaN
+                        ((tan_int & 0x7FFFFFFFFFFFFFFF) <= 0x7FF0000000000000) && // NaN
                         (tan_int != 0xFFFC000000000000) && // Indefinite NaN
                         ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
-                        (IN1_int != 0xFFF8000000000000) && // NaN
+                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) <= 0x7FF0000000000000) && // NaN
                         (IN1_int != 0xFFFC000000000000);   // Indefinite NaN
             }
 

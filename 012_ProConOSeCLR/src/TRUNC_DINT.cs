@@ -35,10 +35,10 @@ namespace ProConOS_eCLR
                 uint realIn_int = *((uint*)(&realIn));
                 
                 // This rejects infinity and the one NaN pattern, and then bounds-checks in float,
-                // where Int32.MaxValue rounds up to 2147483648, so that exact value still passes.
+                // where Int32.MaxValue rounds up to 2147483648, so that value is excluded.
                 return ((realIn_int & 0x7FFFFFFF) != 0x7f800000) &&  // Infinity
                         (realIn_int != 0xFFc00000)                && // NaN 
-                        (realIn <= Int32.MaxValue)                && 
+                        (realIn < Int32.MaxValue)                 && 
                         (realIn >= Int32.MinValue);
             }
 

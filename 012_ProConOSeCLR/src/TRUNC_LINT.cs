@@ -72,7 +72,7 @@ namespace ProConOS_eCLR
             // also fails here, because any comparison with NaN is false.
             return ((conv & 0x7FFFFFFF) != 0x7F800000
                  && conv != 0xFFC00000
-                 && realIn <= long.MaxValue 
+                 && realIn < long.MaxValue 
                  && realIn >= long.MinValue);            
         }       
     }

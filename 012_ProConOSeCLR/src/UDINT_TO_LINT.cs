@@ -32,7 +32,7 @@ namespace ProConOS_eCLR
 
         public static bool __Process_ENO(
                     out long OUT, 
-                    [VAR_INPUT("UDINT"), NameVisible(false)]ushort IN)
+                    [VAR_INPUT("UDINT"), NameVisible(false)]uint IN)
         {
             OUT = IN;
 

@@ -25,14 +25,14 @@ namespace ProConOS_eCLR
         /// Widening to double is exact here, because a double holds every integer up to 2^53.
         /// </summary>
         public static double __Process(
-                    [VAR_INPUT("UDINT"), NameVisible(false)]ushort IN)
+                    [VAR_INPUT("UDINT"), NameVisible(false)]uint IN)
         {
             return IN;        
         }
 
         public static bool __Process_ENO(
                     out double OUT, 
-                    [VAR_INPUT("UDINT"), NameVisible(false)]ushort IN)
+                    [VAR_INPUT("UDINT"), NameVisible(false)]uint IN)
         {
             OUT = IN;
 

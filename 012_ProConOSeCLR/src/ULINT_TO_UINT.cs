@@ -36,7 +36,7 @@ namespace ProConOS_eCLR
         /// Also returns whether the value fit: OUT holds the cut value and the result is true only
         /// up to 65535.
         /// </summary>
-        public static bool __Process(
+        public static bool __Process_ENO(
                     out ushort OUT, 
                     [VAR_INPUT("ULINT"), NameVisible(false)]ulong IN)
         {
