@@ -268,11 +268,6 @@ namespace ProConOS_eCLR {
         [global::Eclr.ReadOnly]
          public static unsafe bool* ONBOARD_INPUT_BIT7;
         /// <summary>
-        /// The onboard outputs are the only pointers here with the output prefix and without
-        /// ReadOnly, so control programs write through them. They map to the area at 61000, which
-        /// is 0xee48 and 100 bytes long, at offsets 0 to 3.
-        /// </summary>
-        /// <summary>
         /// The process data of the two Axioline serial modules on the line, 20 bytes in and 20
         /// bytes out each: module 1 serves MB_Master, module 2 MB_Slave.
         /// </summary>
@@ -284,6 +279,11 @@ namespace ProConOS_eCLR {
          public static unsafe MB2_AXL_RSUNI2_ARR_B_0_19* RS_UNI_2_IN;
         [global::System.Iec61131Lib.AT(global::System.Iec61131Lib.LocationPrefix.output, "MB2_AXL_RSUNI2_ARR_B_0_19", 20)]
          public static unsafe MB2_AXL_RSUNI2_ARR_B_0_19* RS_UNI_2_OUT;
+        /// <summary>
+        /// The onboard outputs are the only pointers here with the output prefix and without
+        /// ReadOnly, so control programs write through them. They map to the area at 61000, which
+        /// is 0xee48 and 100 bytes long, at offsets 0 to 3.
+        /// </summary>
         [global::System.Iec61131Lib.AT(global::System.Iec61131Lib.LocationPrefix.output, "BOOL", 61000, 0)]
          public static unsafe bool* ONBOARD_OUTPUT_BIT0;
         [global::System.Iec61131Lib.AT(global::System.Iec61131Lib.LocationPrefix.output, "BOOL", 61001, 0)]
@@ -454,11 +454,11 @@ namespace ProConOS_eCLR {
             ONBOARD_INPUT_BIT5 = ((bool*)((byte*)__DataAreas.M1_0000ea60_000000c8 + 188));
             ONBOARD_INPUT_BIT6 = ((bool*)((byte*)__DataAreas.M1_0000ea60_000000c8 + 189));
             ONBOARD_INPUT_BIT7 = ((bool*)((byte*)__DataAreas.M1_0000ea60_000000c8 + 190));
-            // The first output byte is the area base itself, so it needs no offset.
             RS_UNI_1_IN = ((MB2_AXL_RSUNI2_ARR_B_0_19*)__DataAreas.I_00000000_00000028);
             RS_UNI_1_OUT = ((MB2_AXL_RSUNI2_ARR_B_0_19*)__DataAreas.Q_00000000_00000028);
             RS_UNI_2_IN = ((MB2_AXL_RSUNI2_ARR_B_0_19*)((byte*)__DataAreas.I_00000000_00000028 + 20));
             RS_UNI_2_OUT = ((MB2_AXL_RSUNI2_ARR_B_0_19*)((byte*)__DataAreas.Q_00000000_00000028 + 20));
+            // The first output byte is the area base itself, so it needs no offset.
             ONBOARD_OUTPUT_BIT0 = ((bool*)__DataAreas.M3_0000ee48_00000064);
             ONBOARD_OUTPUT_BIT1 = ((bool*)((byte*)__DataAreas.M3_0000ee48_00000064 + 1));
             ONBOARD_OUTPUT_BIT2 = ((bool*)((byte*)__DataAreas.M3_0000ee48_00000064 + 2));

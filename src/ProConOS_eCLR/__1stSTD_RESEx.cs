@@ -233,10 +233,9 @@ public class __TInfo0
 
 /// <summary>
 /// Thirty-one 128-byte blocks from 5128 to 8968 follow the block at 5000 with no gaps, ending at
-/// 8968 + 128 = 9096. Attribute order does not matter; each offset must stay a multiple of 128 from
-/// 5000.
+/// 8968 + 128 = 9096. Each offset must stay a multiple of 128 from 5000.
 /// </summary>
-[AT_M1(8328, 128)]
+[AT_M1(5128, 128)]
 [AT_M1(5256, 128)]
 [AT_M1(5384, 128)]
 [AT_M1(5512, 128)]
@@ -261,7 +260,7 @@ public class __TInfo0
 [AT_M1(7944, 128)]
 [AT_M1(8072, 128)]
 [AT_M1(8200, 128)]
-[AT_M1(5128, 128)]
+[AT_M1(8328, 128)]
 [AT_M1(8456, 128)]
 [AT_M1(8584, 128)]
 [AT_M1(8712, 128)]

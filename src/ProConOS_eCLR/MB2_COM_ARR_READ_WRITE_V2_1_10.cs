@@ -5,13 +5,11 @@ namespace ProConOS_eCLR
   /// Ten records fill 5280 bytes, so each element takes 528 bytes; element i starts at (i - LB) *
   /// 528.
   /// </summary>
-  [global::System.Runtime.InteropServices.StructLayout(
-    global::System.Runtime.InteropServices.LayoutKind.Explicit,
-    Size = 5280)]
+  [StructLayout(LayoutKind.Explicit, Size = 5280)]
 public struct MB2_COM_ARR_READ_WRITE_V2_1_10
 {
-    [global::System.Runtime.InteropServices.FieldOffset(0)]
-    public global::ProConOS_eCLR.MB2_COM_UDT_READ_WRITE_V2 Anchor;
+    [FieldOffset(0)]
+    public MB2_COM_UDT_READ_WRITE_V2 Anchor;
     /// <summary>
     /// Indexes run from LB to UB inclusive, giving ten elements.
     /// </summary>
