@@ -8,9 +8,9 @@ namespace Eclr.Pcos
     [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Event | AttributeTargets.Interface | AttributeTargets.Delegate)]
     public class PlcVisibleAttribute : Attribute
     {
-        public PlcVisibleAttribute(bool isVsibile)
+        public PlcVisibleAttribute(bool isVisible)
         {
-            IsVisible = isVsibile;
+            IsVisible = isVisible;
         }
 
         public bool IsVisible { get; private set; }

@@ -268,12 +268,12 @@ public AutoResetEvent Are;                          /* Only for the real tasks. 
   // ***********************************************************
   //      PUBLIC
   // ***********************************************************
-  public unsafe void SetWatchdog(UInt32 wdTimeMicoSeconds)
+  public unsafe void SetWatchdog(UInt32 wdTimeMicroSeconds)
   {
     // Zero keeps the current watchdog, so a watchdog cannot be disabled through this method.
-    if (wdTimeMicoSeconds != 0)
+    if (wdTimeMicroSeconds != 0)
     {
-      Watchdog = wdTimeMicoSeconds;
+      Watchdog = wdTimeMicroSeconds;
     }
     watchdogRemain = (int)Watchdog;
     if (pTinfo != null)
@@ -286,10 +286,10 @@ public AutoResetEvent Are;                          /* Only for the real tasks. 
   // ***********************************************************
   //      PUBLIC
   // ***********************************************************
-  public unsafe void SetTaskPeriod(UInt32 tPeriodMicoSeconds)
+  public unsafe void SetTaskPeriod(UInt32 tPeriodMicroSeconds)
   {
     // Takes effect from the next Invoke; the countdown that is already running is left unchanged.
-    Period = (UInt32)tPeriodMicoSeconds;
+    Period = tPeriodMicroSeconds;
 
     if (pTinfo != null)
     {
