@@ -35,7 +35,7 @@ public class MB_RTU_CRC_Send_V2_00
 		for (x = 1; x <= iEndPos; x = (short)(x + 1))
 		{
 			// Process one byte at a time - read from arrBuffer
-			if (x - 1 < 0 || x - 1 >= 1023)
+			if (x - 1 < 0 || x - 1 >= MB2_AXL_RSUNI2_ARR_B_1_1023.UB)
 			{
 				// Reached when a position is past the 1023-byte buffer, meaning iEndPos is above
 				// 1023.

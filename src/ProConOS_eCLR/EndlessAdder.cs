@@ -1,5 +1,4 @@
 using System;
-using ProConOS_eCLR;
 using System.Iec61131Lib;
 
 namespace ProConOS_eCLR
@@ -17,14 +16,14 @@ namespace ProConOS_eCLR
         
         public Int16 iValue;
         
-        public ProConOS_eCLR.__CSS __css;
+        public __CSS __css;
         
         public void __Init()
         {
-            this.tInterval = ((UInt32)(500L));
-            this.wValue = ((UInt16)(0L));
+            this.tInterval = 500;
+            this.wValue = 0;
             this.TON_1.__Init();
-            this.iValue = ((Int16)(0L));
+            this.iValue = 0;
         }
         
         public void __RInit()
@@ -45,8 +44,8 @@ namespace ProConOS_eCLR
                 // interval plus a cycle.
                 TON_1.IN = false;
                 // Past 32767 the count wraps to -32768, which wValue shows as 32768.
-                iValue = ((Int16)((iValue + 1L)));
-                wValue = ((UInt16)(iValue));
+                iValue = (Int16)(iValue + 1);
+                wValue = (UInt16)iValue;
             }
             else
             {
