@@ -62,9 +62,9 @@ public class MB_ILRSUNI_TRNSP_V1_00 {
         udtPara.diBaudrate = diBaudrate;
         udtPara.wDatawidth = wDatawidth;
         udtPara.bErrorPattern = bErrorPattern;
+        udtPara.xDTR_Control = xDTR_Control;
         // bProtocol is written after the copied fields, so the transparent value of 0 holds no
         // matter what the inputs contain.
-        udtPara.xDTR_Control = xDTR_Control;
         // TRANSP mode always
         udtPara.bProtocol = 0;
     }
