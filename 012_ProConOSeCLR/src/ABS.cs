@@ -339,8 +339,8 @@ public class ABS
 
         // Masking off the sign bit catches both +Inf and -Inf. The second test matches only the
         // single negative quiet NaN pattern 0xFFC00000; other NaN encodings pass as valid.
-        if ((i_in1 & 0x7FFFFFFF) == 0x7F800000) { return false; }
-        else if (i_in1 == 0xFFC00000) { return false; }
+        if ((i_in1 & FLOAT.INFINITY_MASK) == FLOAT.INFINITY) { return false; }
+        else if (i_in1 == FLOAT.NAN) { return false; }
         else
             return true;
     }
@@ -360,9 +360,9 @@ public class ABS
 
         // +Inf, -Inf and the negative quiet NaN pattern are compared bit for bit. Any other NaN
         // encoding is reported as valid.
-        if (i_in1 == 0x7FF0000000000000) { return false; }
-        else if (i_in1 == 0xFFF0000000000000) { return false; }
-        else if (i_in1 == 0xFFF8000000000000) { return false; }
+        if (i_in1 == DOUBLE.INFINITY) { return false; }
+        else if (i_in1 == DOUBLE.MINFINITY) { return false; }
+        else if (i_in1 == DOUBLE.NAN) { return false; }
         else
             return true;
     }

@@ -34,8 +34,8 @@ public static class ACOS
 
         // NaN fails both range comparisons below, so any NaN missed here is still rejected by the
         // domain check.
-        if ((i_in1 & 0x7FFFFFFF) == 0x7F800000) { return false; }
-        else if (i_in1 == 0xFFC00000) { return false; }
+        if ((i_in1 & FLOAT.INFINITY_MASK) == FLOAT.INFINITY) { return false; }
+        else if (i_in1 == FLOAT.NAN) { return false; }
         else if (IN1 <= 1.0 && IN1 >= -1.0)
             return true;
         else
@@ -55,9 +55,9 @@ public static class ACOS
 
         // The domain check after these tests also rejects any other NaN, because comparisons with
         // NaN are false.
-        if (i_in1 == 0x7FF0000000000000) { return false; }
-        else if (i_in1 == 0xFFF0000000000000) { return false; }
-        else if (i_in1 == 0xFFF8000000000000) { return false; }
+        if (i_in1 == DOUBLE.INFINITY) { return false; }
+        else if (i_in1 == DOUBLE.MINFINITY) { return false; }
+        else if (i_in1 == DOUBLE.NAN) { return false; }
         else if (IN1 <= 1.0 && IN1 >= -1.0)
             return true;
         else

@@ -194,12 +194,12 @@ public static class ADD
         uint i_in2 = *(uint*)&IN2;
 
         // Inf on either input also forces a false return, even when the sum itself looks ordinary.
-        if ((i_add & 0x7FFFFFFF) == 0x7F800000) { return false; } //INFINITY
-        else if (i_add == 0xFFC00000) { return false; } //INDEFINITE
-        else if ((i_in1 & 0x7FFFFFFF) == 0x7F800000) { return false; }
-        else if (i_in1 == 0xFFC00000) { return false; }
-        else if ((i_in2 & 0x7FFFFFFF) == 0x7F800000) { return false; }
-        else if (i_in2 == 0xFFC00000) { return false; }
+        if ((i_add & FLOAT.INFINITY_MASK) == FLOAT.INFINITY) { return false; } //INFINITY
+        else if (i_add == FLOAT.NAN) { return false; } //INDEFINITE
+        else if ((i_in1 & FLOAT.INFINITY_MASK) == FLOAT.INFINITY) { return false; }
+        else if (i_in1 == FLOAT.NAN) { return false; }
+        else if ((i_in2 & FLOAT.INFINITY_MASK) == FLOAT.INFINITY) { return false; }
+        else if (i_in2 == FLOAT.NAN) { return false; }
         else
             return true;
     }
@@ -221,15 +221,15 @@ public static class ADD
        ulong i_in1 = *(ulong*)&IN1;
        ulong i_in2 = *(ulong*)&IN2;     
 
-        if (i_add == 0x7FF0000000000000) { return false; }
-        else if (i_add == 0xFFF0000000000000) { return false; }
-        else if (i_add == 0xFFF8000000000000) { return false; }
-        else if (i_in1 == 0x7FF0000000000000) { return false; }
-        else if (i_in1 == 0xFFF0000000000000) { return false; }
-        else if (i_in1 == 0xFFF8000000000000) { return false; }
-        else if (i_in2 == 0x7FF0000000000000) { return false; }
-        else if (i_in2 == 0xFFF0000000000000) { return false; }
-        else if (i_in2 == 0xFFF8000000000000) { return false; }
+        if (i_add == DOUBLE.INFINITY) { return false; }
+        else if (i_add == DOUBLE.MINFINITY) { return false; }
+        else if (i_add == DOUBLE.NAN) { return false; }
+        else if (i_in1 == DOUBLE.INFINITY) { return false; }
+        else if (i_in1 == DOUBLE.MINFINITY) { return false; }
+        else if (i_in1 == DOUBLE.NAN) { return false; }
+        else if (i_in2 == DOUBLE.INFINITY) { return false; }
+        else if (i_in2 == DOUBLE.MINFINITY) { return false; }
+        else if (i_in2 == DOUBLE.NAN) { return false; }
 
         else 
                return true;

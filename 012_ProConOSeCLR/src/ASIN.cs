@@ -35,7 +35,7 @@ namespace ProConOS_eCLR
                 // Reads the raw IEEE 754 bits of IN1. Masking off the sign bit lets one compare
                 // catch both +inf and -inf.
                 uint dwValue = *(uint*)&IN1;
-                return ((dwValue & (uint)FLOAT.INFINITY_MASK) != FLOAT.INFINITY && dwValue != (uint)FLOAT.NAN && IN1 <= 1.0f && IN1 >= -1.0f);
+                return ((dwValue & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && dwValue != FLOAT.NAN && IN1 <= 1.0f && IN1 >= -1.0f);
             }
         }
         public static double __Process([VAR_INPUT("LREAL", true), NameVisible(false)] double IN1)

@@ -31,7 +31,7 @@ namespace ProConOS_eCLR
                 // After clearing the sign bit, both infinities equal FLOAT.INFINITY. Every finite
                 // input passes, because arc tangent accepts any real.
                 uint dwValue = *(uint*)&IN1;
-                return ((dwValue & (uint)FLOAT.INFINITY_MASK) != FLOAT.INFINITY && dwValue != (uint)FLOAT.NAN);
+                return ((dwValue & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && dwValue != FLOAT.NAN);
             }
         }
         public static double __Process([VAR_INPUT("LREAL", true), NameVisible(false)] double IN1)

@@ -305,8 +305,8 @@ namespace ProConOS_eCLR
 			/*Must not be a NaN or Infinity*/
 			UInt32 i1 = *((UInt32*)&IN1);
 			UInt32 i2 = *((UInt32*)&IN2);
-			return ((i1 & 0x7FFFFFFF) != 0x7F800000) && (i1 != 0xFFC00000) &&
-						 ((i2 & 0x7FFFFFFF) != 0x7F800000) && (i2 != 0xFFC00000);
+			return ((i1 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && (i1 != FLOAT.NAN) &&
+						 ((i2 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && (i2 != FLOAT.NAN);
 		}
 
 		/*LREAL*/
@@ -328,10 +328,10 @@ namespace ProConOS_eCLR
 			/*Must not be a NaN or Infinity */
 			UInt64 i1 = (UInt64)(*((Int64*)&IN1));
 			UInt64 i2 = (UInt64)(*((Int64*)&IN2));
-			return (i1 != 0x7FF0000000000000) && (i1 != 0xFFF8000000000000) &&
-						 (i1 != 0xFFF0000000000000) &&
-						 (i2 != 0x7FF0000000000000) && (i2 != 0xFFF8000000000000) &&
-						 (i2 != 0xFFF0000000000000);
+			return (i1 != DOUBLE.INFINITY) && (i1 != DOUBLE.NAN) &&
+						 (i1 != DOUBLE.MINFINITY) &&
+						 (i2 != DOUBLE.INFINITY) && (i2 != DOUBLE.NAN) &&
+						 (i2 != DOUBLE.MINFINITY);
 		}
 	}
 
@@ -367,8 +367,8 @@ namespace ProConOS_eCLR
 			// Masking off the sign bit makes one comparison catch both +infinity and -infinity.
 			// The input is tested as well as the output, so an infinite input reports false even
 			// where Math.Exp returns a finite value, as with -infinity giving 0.
-			return ((outv & 0x7FFFFFFF) != 0x7F800000) && (outv != 0xFFC00000) &&
-			       ((inv & 0x7FFFFFFF) != 0x7F800000) && (inv != 0xFFC00000);
+			return ((outv & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && (outv != FLOAT.NAN) &&
+			       ((inv & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && (inv != FLOAT.NAN);
 		}
 
 		public static double __Process(
@@ -387,10 +387,10 @@ namespace ProConOS_eCLR
 			/*Must not be a NaN or Infinity*/
 			UInt64 outv = (UInt64)(*((Int64*)&result));
 			UInt64 inv = (UInt64)(*((Int64*)&IN1));
-			return (outv != 0x7FF0000000000000) && (outv != 0xFFF8000000000000) &&
-			       (outv != 0xFFF0000000000000) &&
-			       (inv != 0x7FF0000000000000) && (inv != 0xFFF8000000000000) &&
-			       (inv != 0xFFF0000000000000);
+			return (outv != DOUBLE.INFINITY) && (outv != DOUBLE.NAN) &&
+			       (outv != DOUBLE.MINFINITY) &&
+			       (inv != DOUBLE.INFINITY) && (inv != DOUBLE.NAN) &&
+			       (inv != DOUBLE.MINFINITY);
 		}
 	}
 }

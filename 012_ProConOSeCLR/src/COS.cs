@@ -35,7 +35,7 @@ namespace ProConOS_eCLR
                 // Masking off the sign bit makes one compare reject both infinities. Any finite
                 // angle is accepted.
                 uint dwValue = *(uint*)&IN1;
-                return ((dwValue & (uint)FLOAT.INFINITY_MASK) != FLOAT.INFINITY && dwValue != (uint)FLOAT.NAN);
+                return ((dwValue & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && dwValue != FLOAT.NAN);
             }
         }
         public static double __Process([VAR_INPUT("LREAL", true), NameVisible(false)] double IN1)

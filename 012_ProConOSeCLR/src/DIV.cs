@@ -137,7 +137,7 @@ namespace ProConOS_eCLR {
 		public static unsafe bool __Process_ENO(out float DIV, [NameVisible(false)][VAR_INPUT("REAL", true)]float IN1, [NameVisible(false)][VAR_INPUT("REAL", true)]float IN2) {
 			// A zero divisor sets OUT to the quiet NaN bit pattern 0xFFC00000 and clears ENO.
 			if (IN2 == 0.0f) {
-				DIV = BitConverter.ToSingle(BitConverter.GetBytes(0xFFC00000u), 0);
+				DIV = BitConverter.ToSingle(BitConverter.GetBytes(FLOAT.NAN), 0);
 				return false;
 			}
 			DIV = (float)(IN1 / IN2);
@@ -150,9 +150,9 @@ namespace ProConOS_eCLR {
 
 			// Masking the sign bit matches both +infinity and -infinity against 0x7F800000. ENO is
 			// false if the result or either input is infinite or has exactly this NaN pattern.
-			return ((uint_DIV & 0x7FFFFFFF) != 0x7F800000 && uint_DIV != 0xFFC00000u
-					&& (uint_IN1 & 0x7FFFFFFF) != 0x7F800000 && uint_IN1 != 0xFFC00000u
-					&& (uint_IN2 & 0x7FFFFFFF) != 0x7F800000 && uint_IN2 != 0xFFC00000u);
+			return ((uint_DIV & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && uint_DIV != FLOAT.NAN
+					&& (uint_IN1 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && uint_IN1 != FLOAT.NAN
+					&& (uint_IN2 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && uint_IN2 != FLOAT.NAN);
 		}
 
 		public static double __Process([VAR_INPUT("LREAL", true), NameVisible(false)]double IN1,
@@ -167,7 +167,7 @@ namespace ProConOS_eCLR {
 					[VAR_INPUT("LREAL", true), NameVisible(false)]double IN2) {
 			// A zero divisor returns the NaN pattern 0xFFF8000000000000 and ENO false.
 			if (IN2 == 0.0) {
-				DIV = BitConverter.ToDouble (BitConverter.GetBytes (0xFFF8000000000000ul), 0);
+				DIV = BitConverter.ToDouble (BitConverter.GetBytes (DOUBLE.NAN), 0);
 				return false;
 			}
 			DIV = IN1 / IN2;
@@ -178,9 +178,9 @@ namespace ProConOS_eCLR {
 
 			// This compares the +infinity, -infinity and the specific NaN patterns exactly, for
 			// the result and both inputs.
-			return (ulong_DIV != 0x7FF0000000000000 && ulong_DIV != 0xFFF0000000000000 && ulong_DIV != 0xFFF8000000000000
-					&& ulong_IN1 != 0x7FF0000000000000 && ulong_IN1 != 0xFFF0000000000000 && ulong_IN1 != 0xFFF8000000000000
-			&& ulong_IN2 != 0x7FF0000000000000 && ulong_IN2 != 0xFFF0000000000000 && ulong_IN2 != 0xFFF8000000000000);
+			return (ulong_DIV != DOUBLE.INFINITY && ulong_DIV != DOUBLE.MINFINITY && ulong_DIV != DOUBLE.NAN
+					&& ulong_IN1 != DOUBLE.INFINITY && ulong_IN1 != DOUBLE.MINFINITY && ulong_IN1 != DOUBLE.NAN
+			&& ulong_IN2 != DOUBLE.INFINITY && ulong_IN2 != DOUBLE.MINFINITY && ulong_IN2 != DOUBLE.NAN);
 		}
 	}
 }

@@ -155,7 +155,7 @@ namespace ProConOS_eCLR {
 			float IN2_TEMP = IN2;
 			uint IN2_uint = *(uint*)&IN2_TEMP;
 			// Masking the sign bit matches both infinities against 0x7F800000.
-			if ((IN2_uint & 0x7FFFFFFF) == 0x7F800000 || IN2_uint == 0xFFC00000u) {
+			if ((IN2_uint & FLOAT.INFINITY_MASK) == FLOAT.INFINITY || IN2_uint == FLOAT.NAN) {
 				return false;
 			}
 			return true;
@@ -180,7 +180,7 @@ namespace ProConOS_eCLR {
 			// Reads the raw IEEE bits to compare against +infinity, -infinity and the NaN pattern
 			// 0xFFF8000000000000.
 			ulong IN2_ulong = (ulong)*(long*)&IN2;
-			if (IN2_ulong == 0x7FF0000000000000 || IN2_ulong == 0xFFF0000000000000 || IN2_ulong == 0xFFF8000000000000) {
+			if (IN2_ulong == DOUBLE.INFINITY || IN2_ulong == DOUBLE.MINFINITY || IN2_ulong == DOUBLE.NAN) {
 				return false;
 			}
 			return true;

@@ -35,7 +35,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("SINT", true)]
       [NameVisible(false)] sbyte IN2)
     {
-      return (float)Math.Pow(IN1, (sbyte)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -51,16 +51,16 @@ namespace ProConOS_eCLR
       // The result is tested after narrowing to float, so overflow from the narrowing is caught.
       // For example, 1e20f squared gives 1e40 as a double, but that is infinity as a float and the
       // method returns false.
-      EXPT = (float)Math.Pow(IN1, (sbyte)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       // The bits are read from this local copy, because the pointer casts need an addressable
       // variable and EXPT is an out parameter.
       float result = EXPT;
       // Masking off the sign bit (0x7FFFFFFF) lets one compare catch both +INF and -INF. Only the
       // exact bit pattern 0xFFC00000 counts as NaN; a NaN with other bits set passes this test.
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN))                     /* NaN */
         return true;
       // The output EXPT has already been written when false is returned, so callers get the
       // computed value either way.
@@ -76,7 +76,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("USINT", true)]
       [NameVisible(false)] byte IN2)
     {
-      return (float)Math.Pow(IN1, (byte)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -89,12 +89,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("USINT", true)]
       [NameVisible(false)] byte IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (byte)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN))                     /* NaN */
         return true;
       return false;
     }
@@ -109,7 +109,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("INT", true)]
       [NameVisible(false)] short IN2)
     {
-      return (float)Math.Pow(IN1, (short)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -122,12 +122,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("INT", true)]
       [NameVisible(false)] short IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (short)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN))                     /* NaN */
         return true;
       return false;
     }
@@ -141,7 +141,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UINT", true)]
       [NameVisible(false)] ushort IN2)
     {
-      return (float)Math.Pow(IN1, (ushort)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -154,12 +154,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UINT", true)]
       [NameVisible(false)] ushort IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (ushort)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN))                     /* NaN */
         return true;
       return false;
     }
@@ -173,7 +173,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("DINT", true)]
       [NameVisible(false)] int IN2)
     {
-      return (float)Math.Pow(IN1, (int)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -186,12 +186,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("DINT", true)]
       [NameVisible(false)] int IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (int)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN))                     /* NaN */
         return true;
       return false;
     }
@@ -205,7 +205,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UDINT", true)]
       [NameVisible(false)] uint IN2)
     {
-      return (float)Math.Pow(IN1, (uint)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -218,12 +218,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UDINT", true)]
       [NameVisible(false)] uint IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (uint)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN))                     /* NaN */
         return true;
       return false;
     }
@@ -238,7 +238,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LINT", true)]
       [NameVisible(false)] long IN2)
     {
-      return (float)Math.Pow(IN1, (long)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -251,12 +251,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LINT", true)]
       [NameVisible(false)] long IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (long)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN))                     /* NaN */
         return true;
       return false;
     }
@@ -270,7 +270,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("REAL", true)]
       [NameVisible(false)] float IN2)
     {
-      return (float)Math.Pow(IN1, (float)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -284,16 +284,16 @@ namespace ProConOS_eCLR
       [VAR_INPUT("REAL", true)]
       [NameVisible(false)] float IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (float)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
       // Six conditions in total, two for each of the result, IN1 and IN2. All must hold for a true
       // return.
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000) &&                   /* NaN */
-          ((*(uint*)&IN2) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN2) == 0xFFC00000))                     /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN) &&                   /* NaN */
+          ((*(uint*)&IN2) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN2) == FLOAT.NAN))                     /* NaN */
         return true;
       return false;
     }
@@ -307,7 +307,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LREAL", true)]
       [NameVisible(false)] double IN2)
     {
-      return (float)Math.Pow(IN1, (double)IN2);
+      return (float)Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -321,16 +321,16 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LREAL", true)]
       [NameVisible(false)] double IN2)
     {
-      EXPT = (float)Math.Pow(IN1, (double)IN2);
+      EXPT = (float)Math.Pow(IN1, IN2);
       float result = EXPT;
       // The 64-bit mask 0x7FFFFFFFFFFFFFFF drops the sign so that 0x7FF0000000000000 matches
       // either infinity. Only the exact pattern 0xFFF8000000000000 counts as NaN.
-      if (((*((uint*)&(result))) & 0x7FFFFFFF) != 0x7F800000 &&   /* +- INF */
-          (*(uint*)&result) != 0xFFC00000 &&                     /* NaN */
-          ((*(uint*)&IN1) & 0x7FFFFFFF) != 0x7F800000 &&       /* +- INF */
-          !((*(uint*)&IN1) == 0xFFC00000) &&                   /* NaN */
-          ((*(ulong*)&IN2) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 && /* +- INF */
-          (*(ulong*)&IN2) != 0xFFF8000000000000)                          /* NaN */
+      if (((*((uint*)&(result))) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&   /* +- INF */
+          (*(uint*)&result) != FLOAT.NAN &&                     /* NaN */
+          ((*(uint*)&IN1) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&       /* +- INF */
+          !((*(uint*)&IN1) == FLOAT.NAN) &&                   /* NaN */
+          ((*(ulong*)&IN2) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY && /* +- INF */
+          (*(ulong*)&IN2) != DOUBLE.NAN)                          /* NaN */
         return true;
       return false;
     }
@@ -349,7 +349,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("SINT", true)]
       [NameVisible(false)] sbyte IN2)
     {
-      return Math.Pow(IN1, (sbyte)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -363,13 +363,13 @@ namespace ProConOS_eCLR
       [VAR_INPUT("SINT", true)]
       [NameVisible(false)] sbyte IN2)
     {
-      EXPT = Math.Pow(IN1, (sbyte)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
       // All tests use 64-bit views, because result and IN1 are doubles.
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000)                                /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN)                                /* NaN */
         return true;
       return false;
     }
@@ -383,7 +383,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("USINT", true)]
       [NameVisible(false)] byte IN2)
     {
-      return Math.Pow(IN1, (byte)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -396,12 +396,12 @@ namespace ProConOS_eCLR
       [NameVisible(false)]
       [VAR_INPUT("USINT", true)] byte IN2)
     {
-      EXPT = Math.Pow(IN1, (byte)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000)                                /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN)                                /* NaN */
         return true;
       return false;
     }
@@ -415,7 +415,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("INT", true)]
       [NameVisible(false)] short IN2)
     {
-      return Math.Pow(IN1, (short)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -428,12 +428,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("INT", true)]
       [NameVisible(false)] short IN2)
     {
-      EXPT = Math.Pow(IN1, (short)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000)                                /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN)                                /* NaN */
         return true;
       return false;
     }
@@ -447,7 +447,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UINT", true)]
       [NameVisible(false)] ushort IN2)
     {
-      return Math.Pow(IN1, (ushort)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -460,12 +460,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UINT", true)]
       [NameVisible(false)] ushort IN2)
     {
-      EXPT = Math.Pow(IN1, (ushort)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000)                                /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN)                                /* NaN */
         return true;
       return false;
     }
@@ -479,7 +479,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("DINT", true)]
       [NameVisible(false)] int IN2)
     {
-      return Math.Pow(IN1, (int)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -492,12 +492,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("DINT", true)]
       [NameVisible(false)] int IN2)
     {
-      EXPT = Math.Pow(IN1, (int)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000)                                /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN)                                /* NaN */
         return true;
       return false;
     }
@@ -511,7 +511,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UDINT", true)]
       [NameVisible(false)] uint IN2)
     {
-      return Math.Pow(IN1, (uint)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -524,12 +524,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("UDINT", true)]
       [NameVisible(false)] uint IN2)
     {
-      EXPT = Math.Pow(IN1, (uint)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000)                                /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN)                                /* NaN */
         return true;
       return false;
     }
@@ -543,7 +543,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LINT", true)]
       [NameVisible(false)] long IN2)
     {
-      return  Math.Pow(IN1, (long)IN2);
+      return  Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -556,12 +556,12 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LINT", true)]
       [NameVisible(false)] long IN2)
     {
-      EXPT =  Math.Pow(IN1, (long)IN2);
+      EXPT =  Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                              /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&      /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000)                               /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                              /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&      /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN)                               /* NaN */
         return true;
       return false;
     }
@@ -575,7 +575,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("REAL", true)]
       [NameVisible(false)] float IN2)
     {
-      return Math.Pow(IN1, (float)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -589,14 +589,14 @@ namespace ProConOS_eCLR
       [VAR_INPUT("REAL", true)]
       [NameVisible(false)] float IN2)
     {
-      EXPT = Math.Pow(IN1, (float)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000 &&                              /* NaN */
-          ((*(uint*)&IN2) & 0x7FFFFFFF) != 0x7F800000 &&                        /* +- INF */
-          !((*(uint*)&IN2) == 0xFFC00000))                                      /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN &&                              /* NaN */
+          ((*(uint*)&IN2) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&                        /* +- INF */
+          !((*(uint*)&IN2) == FLOAT.NAN))                                      /* NaN */
         return true;
       return false;
     }
@@ -610,7 +610,7 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LREAL", true)]
       [NameVisible(false)] double IN2)
     {
-      return Math.Pow(IN1, (double)IN2);
+      return Math.Pow(IN1, IN2);
     }
 
     /// <summary>
@@ -624,14 +624,14 @@ namespace ProConOS_eCLR
       [VAR_INPUT("LREAL", true)]
       [NameVisible(false)] double IN2)
     {
-      EXPT = Math.Pow(IN1, (double)IN2);
+      EXPT = Math.Pow(IN1, IN2);
       double result = EXPT;
-      if (((*((ulong*)&(result))) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&   /* +- INF */
-          (*(ulong*)&result) != 0xFFF8000000000000 &&                             /* NaN */
-          ((*(ulong*)&IN1) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&       /* +- INF */
-          (*(ulong*)&IN1) != 0xFFF8000000000000 &&                              /* NaN */
-          ((*(ulong*)&IN2) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000 &&      /* +- INF */
-          (*(ulong*)&IN2) != 0xFFF8000000000000)                               /* NaN */
+      if (((*((ulong*)&(result))) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&   /* +- INF */
+          (*(ulong*)&result) != DOUBLE.NAN &&                             /* NaN */
+          ((*(ulong*)&IN1) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&       /* +- INF */
+          (*(ulong*)&IN1) != DOUBLE.NAN &&                              /* NaN */
+          ((*(ulong*)&IN2) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY &&      /* +- INF */
+          (*(ulong*)&IN2) != DOUBLE.NAN)                               /* NaN */
         return true;
       return false;
     }

@@ -230,8 +230,8 @@ namespace ProConOS_eCLR
       OUT = (IN1 >= IN2);
       // The sign mask catches +INF and -INF in one compare. NaN values with other bit patterns
       // still return true.
-      return ((*((uint*)&(IN1)) & 0x7fffffff) != 0x7F800000) && ((*((uint*)&(IN1))) != 0xFFC00000) &&
-        ((*((uint*)&(IN2)) & 0x7fffffff) != 0x7F800000) && ((*((uint*)&(IN2))) != 0xFFC00000);
+      return ((*((uint*)&(IN1)) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && ((*((uint*)&(IN1))) != FLOAT.NAN) &&
+        ((*((uint*)&(IN2)) & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && ((*((uint*)&(IN2))) != FLOAT.NAN);
     }
 
     public static bool __Process(
@@ -255,10 +255,10 @@ namespace ProConOS_eCLR
       [NameVisible(false)] double IN2)
     {
       OUT = (IN1 >= IN2);
-      return ((*((ulong*)&(IN1)) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) &&
-        ((*((ulong*)&(IN1))) != 0xFFF8000000000000) &&
-        ((*((ulong*)&(IN2)) & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) &&
-        ((*((ulong*)&(IN2))) != 0xFFF8000000000000);
+      return ((*((ulong*)&(IN1)) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) &&
+        ((*((ulong*)&(IN1))) != DOUBLE.NAN) &&
+        ((*((ulong*)&(IN2)) & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) &&
+        ((*((ulong*)&(IN2))) != DOUBLE.NAN);
     }
   }
 

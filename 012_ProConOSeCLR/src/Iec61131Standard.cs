@@ -242,7 +242,7 @@ namespace ProConOS_eCLR
             out ushort errorID, out ushort errorQ)
         {
 
-            byte* ptrDEST = (byte*)DEST.GetIecString();
+            byte* ptrDEST = DEST.GetIecString();
             errorID = 0;
             errorQ = 0;
 
@@ -267,7 +267,7 @@ namespace ProConOS_eCLR
                 {
                     // Identical buffers, as in MOVE(s, s), go through FWUtils.MemCopy rather than
                     // Helper.Copy. Distinct buffers use Helper.Copy.
-                    byte* ptrSOURCE = (byte*)SOURCE.GetIecString();
+                    byte* ptrSOURCE = SOURCE.GetIecString();
                     if (ptrDEST != ptrSOURCE)
                         Helper.Copy(
                                     (void*)ptrDEST,
@@ -466,9 +466,9 @@ namespace ProConOS_eCLR
             // Rejects the result and both inputs when their bits are +/-infinity (exponent all
             // ones, mantissa zero; the sign is masked off) or exactly 0xffc00000. Any other bit
             // pattern, including other NaN encodings, passes.
-            return ((multiplicand & 0x7fffffff) != 0x7f800000 && multiplicand != 0xffc00000 &&
-                    (multiplicand1 & 0x7fffffff) != 0x7f800000 && multiplicand1 != 0xffc00000 &&
-                    (multiplicand2 & 0x7fffffff) != 0x7f800000 && multiplicand2 != 0xffc00000);
+            return ((multiplicand & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && multiplicand != FLOAT.NAN &&
+                    (multiplicand1 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && multiplicand1 != FLOAT.NAN &&
+                    (multiplicand2 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && multiplicand2 != FLOAT.NAN);
         }
         public static unsafe double __Process(
             [VAR_INPUT("LREAL", true), NameVisible(false)] double IN1,
@@ -487,9 +487,9 @@ namespace ProConOS_eCLR
             ulong multiplicand2 = *(ulong*)&IN2;
             // Same rule for 64-bit values. Rejects +infinity, -infinity and the exact pattern
             // 0xFFF8000000000000 in the result or in either input.
-            return (multiplicand != 0x7FF0000000000000 && multiplicand != 0xFFF0000000000000 && multiplicand != 0xFFF8000000000000 &&
-                    multiplicand1 != 0x7FF0000000000000 && multiplicand1 != 0xFFF0000000000000 && multiplicand1 != 0xFFF8000000000000 &&
-                    multiplicand2 != 0x7FF0000000000000 && multiplicand2 != 0xFFF0000000000000 && multiplicand2 != 0xFFF8000000000000);
+            return (multiplicand != DOUBLE.INFINITY && multiplicand != DOUBLE.MINFINITY && multiplicand != DOUBLE.NAN &&
+                    multiplicand1 != DOUBLE.INFINITY && multiplicand1 != DOUBLE.MINFINITY && multiplicand1 != DOUBLE.NAN &&
+                    multiplicand2 != DOUBLE.INFINITY && multiplicand2 != DOUBLE.MINFINITY && multiplicand2 != DOUBLE.NAN);
         }
     }
     #endregion

@@ -138,8 +138,8 @@ namespace ProConOS_eCLR
             UInt32 uIN2 = (*((UInt32*)&IN2));
 
             // Valid calculation if both are not NAN or +INF, -INF
-            return (((uIN1 & 0x7FFFFFFF) != 0x7F800000) && (uIN1 != 0xFFC00000)
-            && ((uIN2 & 0x7FFFFFFF) != 0x7F800000) && (uIN2 != 0xFFC00000));
+            return (((uIN1 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && (uIN1 != FLOAT.NAN)
+            && ((uIN2 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && (uIN2 != FLOAT.NAN));
         }
 
         public static bool __Process([VAR_INPUT("LREAL", true)][NameVisible(false)] Double IN1, [VAR_INPUT("LREAL", true)][NameVisible(false)] Double IN2)
@@ -158,8 +158,8 @@ namespace ProConOS_eCLR
             UInt64 uIN2 = (*((UInt64*)&IN2));
 
             // Valid calculation if both are not NAN or +INF, -INF
-            return ((uIN1 != 0x7FF0000000000000) && (uIN1 != 0xFFF8000000000000) && (uIN1 != 0xFFF0000000000000) 
-            && (uIN2 != 0x7FF0000000000000) && (uIN2 != 0xFFF8000000000000) && (uIN2 != 0xFFF0000000000000));
+            return ((uIN1 != DOUBLE.INFINITY) && (uIN1 != DOUBLE.NAN) && (uIN1 != DOUBLE.MINFINITY) 
+            && (uIN2 != DOUBLE.INFINITY) && (uIN2 != DOUBLE.NAN) && (uIN2 != DOUBLE.MINFINITY));
         }
     }
 }

@@ -445,7 +445,7 @@ namespace ProConOS_eCLR
             UInt32 l_in = *(UInt32*)&IN;
             UInt32 l_mn = *(UInt32*)&MN;
             UInt32 l_mx = *(UInt32*)&MX;
-            return ((l_in & 0x7FFFFFFF) != 0x7F800000 && l_in != 0xffc00000) && ((l_mn & 0x7FFFFFFF) != 0x7F800000 && l_mn != 0xffc00000) && ((l_mx & 0x7FFFFFFF) != 0x7F800000 && l_mx != 0xffc00000) && MN < MX;
+            return ((l_in & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && l_in != FLOAT.NAN) && ((l_mn & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && l_mn != FLOAT.NAN) && ((l_mx & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && l_mx != FLOAT.NAN) && MN < MX;
             
         }
 
@@ -461,9 +461,9 @@ namespace ProConOS_eCLR
             UInt64 l_in = *(UInt64*)&IN;
             UInt64 l_mn = *(UInt64*)&MN;
             UInt64 l_mx = *(UInt64*)&MX;
-            return (l_in != 0x7FF0000000000000) && (l_in != 0xFFF0000000000000) && (l_in != 0xFFF8000000000000)
-                && (l_mn != 0x7FF0000000000000) && (l_mn != 0xFFF0000000000000) && (l_mn != 0xFFF8000000000000) 
-                && (l_mx != 0x7FF0000000000000) && (l_mx != 0xFFF0000000000000) && (l_mx != 0xFFF8000000000000) && MN < MX;
+            return (l_in != DOUBLE.INFINITY) && (l_in != DOUBLE.MINFINITY) && (l_in != DOUBLE.NAN)
+                && (l_mn != DOUBLE.INFINITY) && (l_mn != DOUBLE.MINFINITY) && (l_mn != DOUBLE.NAN) 
+                && (l_mx != DOUBLE.INFINITY) && (l_mx != DOUBLE.MINFINITY) && (l_mx != DOUBLE.NAN) && MN < MX;
            
         }
     }

@@ -35,9 +35,9 @@ namespace ProConOS_eCLR
             UInt32 l_mn = *(UInt32*)&MN;
             UInt32 l_mx = *(UInt32*)&MX;
 
-            return ((l_in & 0x7FFFFFFF) != 0x7F800000 && l_in != 0xffc00000) && 
-                ((l_mn & 0x7FFFFFFF) != 0x7F800000 && l_mn != 0xffc00000) && 
-                ((l_mx & 0x7FFFFFFF) != 0x7F800000 && l_mx != 0xffc00000) && MN < MX;
+            return ((l_in & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && l_in != FLOAT.NAN) && 
+                ((l_mn & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && l_mn != FLOAT.NAN) && 
+                ((l_mx & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && l_mx != FLOAT.NAN) && MN < MX;
         }
     }
 }

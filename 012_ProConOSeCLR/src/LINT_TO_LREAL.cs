@@ -18,7 +18,7 @@ namespace ProConOS_eCLR
             OUT = IN;
 
             // Valid conversion
-            return ((IN >= -9007199254740992L) && (IN <= 9007199254740992L));
+            return ((IN >= DOUBLE.LIMIT_IEC_559_LINT_LO) && (IN <= DOUBLE.LIMIT_IEC_559_LINT));
         }
     }
 }

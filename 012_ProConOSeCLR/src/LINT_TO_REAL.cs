@@ -18,7 +18,7 @@ namespace ProConOS_eCLR
             OUT = (Single)IN;
 
             // Valid conversion
-            return ((IN >= -16777216.0D) && (IN <= 16777216.0D));
+            return ((IN >= FLOAT.LIMIT_IEC_559_INT_LO) && (IN <= FLOAT.LIMIT_IEC_559_INT));
         }
     }
 }

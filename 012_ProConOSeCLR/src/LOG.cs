@@ -36,13 +36,13 @@ float IN1)
 
             // 1. No infinity / quiet NaN on output
             bool hasInvalidOutput =
-                (lnBits & 0x7FFFFFFF) == 0x7F800000 ||     // infinity
-                lnBits == 0xFFC00000;                      // qNaN
+                (lnBits & FLOAT.INFINITY_MASK) == FLOAT.INFINITY ||     // infinity
+                lnBits == FLOAT.NAN;                      // qNaN
 
             // 2. Input is valid (finite, positive, numeric)
             bool hasValidInput =
-                (IN1Bits & 0x7FFFFFFF) != 0x7F800000 &&    // no infinity
-                IN1Bits != 0xFFC00000 &&                   // no qNaN
+                (IN1Bits & FLOAT.INFINITY_MASK) != FLOAT.INFINITY &&    // no infinity
+                IN1Bits != FLOAT.NAN &&                   // no qNaN
                 IN1 > 0f;                                  // input > 0
 
             // Both conditions are required, so the result is valid only for a finite positive
@@ -71,15 +71,15 @@ double IN1)
 
             // 1. No infinity / quiet NaN on output
             bool hasInvalidOutput =
-                lnBits == 0x7FF0000000000000 ||                            // +Infinity
-                lnBits == 0xFFF0000000000000 ||                            // -Infinity
-                lnBits == 0xFFF8000000000000;                              // qNaN
+                lnBits == DOUBLE.INFINITY ||                            // +Infinity
+                lnBits == DOUBLE.MINFINITY ||                            // -Infinity
+                lnBits == DOUBLE.NAN;                              // qNaN
 
             // 2. Input is valid (finite, positive, numeric)
             bool hasValidInput =
-                IN1Bits != 0x7FF0000000000000 &&                           // +Infinity
-                IN1Bits != 0xFFF0000000000000 &&                           // -Infinity
-                IN1Bits != 0xFFF8000000000000 &&                           // qNaN
+                IN1Bits != DOUBLE.INFINITY &&                           // +Infinity
+                IN1Bits != DOUBLE.MINFINITY &&                           // -Infinity
+                IN1Bits != DOUBLE.NAN &&                           // qNaN
                 IN1 > 0;                                                   // input > 0
 
             return !hasInvalidOutput && hasValidInput;

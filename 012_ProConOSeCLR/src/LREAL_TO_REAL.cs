@@ -31,7 +31,7 @@ double IN)
             uint returnbits = *(uint*)&returnValue;
             // The mask drops the sign, so both infinities fail, including a finite LREAL that
             // overflows float, and so does every NaN, whose pattern lies above infinity.
-            bool bSimpleReal = ((returnbits & 0x7FFFFFFF) != 0x7F800000) && ((returnbits & 0x7FFFFFFF) <= 0x7F800000);
+            bool bSimpleReal = ((returnbits & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && ((returnbits & FLOAT.INFINITY_MASK) <= FLOAT.INFINITY);
 
             return bSimpleReal;
         }

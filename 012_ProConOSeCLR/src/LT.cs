@@ -214,7 +214,7 @@ float IN2)
             uint IN2Bits = *(uint*)&IN2;
             // Überprüfe, dass das Bit 30..23 (Exponent) nicht gesetzt ist und damit keine Infinity zurückgegeben wird
             // Überprüfe, dass auch kein 	Quiet NaN zurückgegeben wird 
-            bool bSimpleRealIN = ((IN1Bits & 0x7F800000) != 0x7F800000) && (IN1Bits != 0xFFC00000) && ((IN2Bits & 0x7F800000) != 0x7F800000) && (IN2Bits != 0xFFC00000);
+            bool bSimpleRealIN = ((IN1Bits & FLOAT.INFINITY) != FLOAT.INFINITY) && (IN1Bits != FLOAT.NAN) && ((IN2Bits & FLOAT.INFINITY) != FLOAT.INFINITY) && (IN2Bits != FLOAT.NAN);
 
             // ENO depends only on the inputs, not on the comparison result.
             return bSimpleRealIN;
@@ -244,7 +244,7 @@ double IN2)
             ulong IN2Bits = (ulong)(*(long*)&IN2);
             // Überprüfe, dass das Bit 30..23 (Exponent) nicht gesetzt ist und damit keine Infinity zurückgegeben wird
             // Überprüfe, dass auch kein 	Quiet NaN zurückgegeben wird 
-            bool bSimpleRealIN = ((IN1Bits & 0x7FF0000000000000) != 0x7FF0000000000000) && (IN1Bits != 0xFFF8000000000000) && ((IN2Bits & 0x7FF0000000000000) != 0x7FF0000000000000) && (IN2Bits != 0xFFF8000000000000);
+            bool bSimpleRealIN = ((IN1Bits & DOUBLE.INFINITY) != DOUBLE.INFINITY) && (IN1Bits != DOUBLE.NAN) && ((IN2Bits & DOUBLE.INFINITY) != DOUBLE.INFINITY) && (IN2Bits != DOUBLE.NAN);
 
             return bSimpleRealIN;
         }

@@ -22,7 +22,7 @@ ulong IN)
         {
             OUT = (float)IN;
             // 16777216 is 2^24. Up to this value every integer converts to float exactly.
-            return IN <= 16777216;
+            return IN <= FLOAT.LIMIT_IEC_559_INT;
         }
     }
 }

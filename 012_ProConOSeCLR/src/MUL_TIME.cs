@@ -15,15 +15,15 @@ namespace ProConOS_eCLR
             void* p = IN2.pValue;
             switch (Eclr.Helper.GetType(IN2.pRuntimeTypeHandle))
             {
-                case Eclr.ECLType.EC_SINT: return (uint)MUL_T_AN.__Process(IN1, *(sbyte*)p);
-                case Eclr.ECLType.EC_USINT: return (uint)MUL_T_AN.__Process(IN1, *(byte*)p);
-                case Eclr.ECLType.EC_INT: return (uint)MUL_T_AN.__Process(IN1, *(short*)p);
-                case Eclr.ECLType.EC_UINT: return (uint)MUL_T_AN.__Process(IN1, *(ushort*)p);
-                case Eclr.ECLType.EC_DINT: return (uint)MUL_T_AN.__Process(IN1, *(int*)p);
-                case Eclr.ECLType.EC_UDINT: return (uint)MUL_T_AN.__Process(IN1, *(uint*)p);
+                case Eclr.ECLType.EC_SINT: return MUL_T_AN.__Process(IN1, *(sbyte*)p);
+                case Eclr.ECLType.EC_USINT: return MUL_T_AN.__Process(IN1, *(byte*)p);
+                case Eclr.ECLType.EC_INT: return MUL_T_AN.__Process(IN1, *(short*)p);
+                case Eclr.ECLType.EC_UINT: return MUL_T_AN.__Process(IN1, *(ushort*)p);
+                case Eclr.ECLType.EC_DINT: return MUL_T_AN.__Process(IN1, *(int*)p);
+                case Eclr.ECLType.EC_UDINT: return MUL_T_AN.__Process(IN1, *(uint*)p);
                 case Eclr.ECLType.EC_LINT: return (uint)MUL_T_AN.__Process(IN1, *(long*)p);
-                case Eclr.ECLType.EC_REAL: return (uint)MUL_T_AN.__Process(IN1, *(float*)p);
-                case Eclr.ECLType.EC_LREAL: return (uint)MUL_T_AN.__Process(IN1, *(double*)p);
+                case Eclr.ECLType.EC_REAL: return MUL_T_AN.__Process(IN1, *(float*)p);
+                case Eclr.ECLType.EC_LREAL: return MUL_T_AN.__Process(IN1, *(double*)p);
                 default: return 0;
             }
         }

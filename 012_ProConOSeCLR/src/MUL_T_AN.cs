@@ -98,7 +98,7 @@ namespace ProConOS_eCLR {
             // uint times long stays in long and can wrap silently, so validity is judged by the
             // double product below instead of by tmp.
             long tmp = IN1 * IN2;
-            MUL = (long)tmp;
+            MUL = tmp;
             // A double has the range to hold the true magnitude of the product; its rounding only
             // matters right at the Int64 limits.
             double check = (double)IN1 * (double)IN2;
@@ -117,7 +117,7 @@ namespace ProConOS_eCLR {
             // Rejects a +infinity, -infinity or NaN (0xFFF8000000000000) product and an infinite
             // or NaN (0xFFC00000) REAL factor, then requires the product to lie within the UInt32
             // range.
-            return *(ulong*)&tmp != 0x7FF0000000000000UL && *(ulong*)&tmp != 0xFFF0000000000000UL && *(ulong*)&tmp != 0xFFF8000000000000UL && (*(uint*)&IN2 & 0x7FFFFFFF) != 0x7F800000 && *(uint*)&IN2 != 0xFFC00000 && tmp >= System.UInt32.MinValue && tmp <= System.UInt32.MaxValue;
+            return *(ulong*)&tmp != DOUBLE.INFINITY && *(ulong*)&tmp != DOUBLE.MINFINITY && *(ulong*)&tmp != DOUBLE.NAN && (*(uint*)&IN2 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && *(uint*)&IN2 != FLOAT.NAN && tmp >= System.UInt32.MinValue && tmp <= System.UInt32.MaxValue;
         }
 
         public static uint __Process([System.Iec61131Lib.VAR_INPUT("TIME")] [System.Iec61131Lib.NameVisible(false)] uint IN1, [System.Iec61131Lib.VAR_INPUT("LREAL", true)] [System.Iec61131Lib.NameVisible(false)] double IN2) {
@@ -129,7 +129,7 @@ namespace ProConOS_eCLR {
             MUL = (uint)tmp;
             // These are the same bit-pattern tests as the REAL overload, applied to both the
             // product and the LREAL factor.
-            return *(ulong*)&tmp != 0x7FF0000000000000UL && *(ulong*)&tmp != 0xFFF0000000000000UL && *(ulong*)&tmp != 0xFFF8000000000000UL && *(ulong*)&IN2 != 0x7FF0000000000000UL && *(ulong*)&IN2 != 0xFFF0000000000000UL && *(ulong*)&IN2 != 0xFFF8000000000000UL && tmp >= System.UInt32.MinValue && tmp <= System.UInt32.MaxValue;
+            return *(ulong*)&tmp != DOUBLE.INFINITY && *(ulong*)&tmp != DOUBLE.MINFINITY && *(ulong*)&tmp != DOUBLE.NAN && *(ulong*)&IN2 != DOUBLE.INFINITY && *(ulong*)&IN2 != DOUBLE.MINFINITY && *(ulong*)&IN2 != DOUBLE.NAN && tmp >= System.UInt32.MinValue && tmp <= System.UInt32.MaxValue;
         }
     }
 }

@@ -94,7 +94,7 @@ namespace ProConOS_eCLR {
             OUT = IN1 != IN2;
             // The result is flagged invalid if either REAL input is +infinity, -infinity, or has
             // the NaN bit pattern 0xFFC00000.
-            return (*(uint*)&IN1 & 0x7FFFFFFF) != 0x7F800000 && *(uint*)&IN1 != 0xFFC00000 && (*(uint*)&IN2 & 0x7FFFFFFF) != 0x7F800000 && *(uint*)&IN2 != 0xFFC00000;
+            return (*(uint*)&IN1 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && *(uint*)&IN1 != FLOAT.NAN && (*(uint*)&IN2 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && *(uint*)&IN2 != FLOAT.NAN;
         }
 
         public static bool __Process([System.Iec61131Lib.VAR_INPUT("LREAL", true)] [System.Iec61131Lib.NameVisible(false)] double IN1, [System.Iec61131Lib.VAR_INPUT("LREAL", true)] [System.Iec61131Lib.NameVisible(false)] double IN2) {
@@ -105,7 +105,7 @@ namespace ProConOS_eCLR {
             OUT = IN1 != IN2;
             // These compare each input's raw bits against +infinity, -infinity and the NaN pattern
             // 0xFFF8000000000000.
-            return *(ulong*)&IN1 != 0x7FF0000000000000UL && *(ulong*)&IN1 != 0xFFF0000000000000UL && *(ulong*)&IN1 != 0xFFF8000000000000UL && *(ulong*)&IN2 != 0x7FF0000000000000UL && *(ulong*)&IN2 != 0xFFF0000000000000UL && *(ulong*)&IN2 != 0xFFF8000000000000UL;
+            return *(ulong*)&IN1 != DOUBLE.INFINITY && *(ulong*)&IN1 != DOUBLE.MINFINITY && *(ulong*)&IN1 != DOUBLE.NAN && *(ulong*)&IN2 != DOUBLE.INFINITY && *(ulong*)&IN2 != DOUBLE.MINFINITY && *(ulong*)&IN2 != DOUBLE.NAN;
         }
     }
 }

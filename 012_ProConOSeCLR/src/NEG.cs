@@ -94,7 +94,7 @@ namespace ProConOS_eCLR {
         public static unsafe bool __Process_ENO(out float OUT, [System.Iec61131Lib.VAR_INPUT("REAL", true)] [System.Iec61131Lib.NameVisible(false)] float IN1) {
             OUT = -IN1;
             // The flag is false for an infinite input or for the NaN pattern 0xFFC00000.
-            return (*(uint*)&IN1 & 0x7FFFFFFF) != 0x7F800000 && *(uint*)&IN1 != 0xFFC00000;
+            return (*(uint*)&IN1 & FLOAT.INFINITY_MASK) != FLOAT.INFINITY && *(uint*)&IN1 != FLOAT.NAN;
         }
 
         public static double __Process([System.Iec61131Lib.VAR_INPUT("LREAL", true)] [System.Iec61131Lib.NameVisible(false)] double IN1) {
@@ -105,7 +105,7 @@ namespace ProConOS_eCLR {
             OUT = -IN1;
             // The flag is false when the input's bits match +infinity, -infinity or the NaN
             // pattern 0xFFF8000000000000.
-            return *(ulong*)&IN1 != 0x7FF0000000000000UL && *(ulong*)&IN1 != 0xFFF0000000000000UL && *(ulong*)&IN1 != 0xFFF8000000000000UL;
+            return *(ulong*)&IN1 != DOUBLE.INFINITY && *(ulong*)&IN1 != DOUBLE.MINFINITY && *(ulong*)&IN1 != DOUBLE.NAN;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ProConOS_eCLR {
         public static bool __Process_ENO(out int OUT, [System.Iec61131Lib.VAR_INPUT("REAL")] [System.Iec61131Lib.NameVisible(false)] float IN) {
             OUT = (int) (IN > 0.0f? IN+(0.5f) : IN-(0.5f));
             // Only inputs strictly within ±2097152 count as valid.
-            return (IN > -2097152 && IN < 2097152);
+            return (IN > FLOAT.LIMIT_IEC_559_LO && IN < FLOAT.LIMIT_IEC_559);
         }
     }
 }

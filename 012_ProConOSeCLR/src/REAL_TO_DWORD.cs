@@ -9,7 +9,7 @@ namespace ProConOS_eCLR {
         public static bool __Process_ENO(out uint OUT, [System.Iec61131Lib.VAR_INPUT("REAL")] [System.Iec61131Lib.NameVisible(false)] float IN) {
             OUT = (uint) (IN > 0.0f? IN+(0.5f) : IN-(0.5f));
             // Only inputs from 0 up to, but not including, 2097152 are flagged valid.
-            return (IN >= 0 && IN < 2097152);
+            return (IN >= 0 && IN < FLOAT.LIMIT_IEC_559);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace ProConOS_eCLR {
             OUT = (long) (IN > 0.0f? IN+(0.5f) : IN-(0.5f));
             // Inputs are accepted only strictly within ±2097152, which is far below the long
             // range.
-            return (IN > -2097152 && IN < 2097152);
+            return (IN > FLOAT.LIMIT_IEC_559_LO && IN < FLOAT.LIMIT_IEC_559);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace ProConOS_eCLR
             [VAR_INPUT("LWORD")] UInt64 IN,
             [VAR_INPUT("INT")] System.Int16 N)
         {
-            return (UInt64)BitString.Shl(IN, N, 64);
+            return BitString.Shl(IN, N, 64);
         }
     }
 

@@ -17,7 +17,7 @@ namespace ProConOS_eCLR
             [VAR_INPUT("INT")] System.Int16 N
             )
         {
-            return (UInt64)BitString.Shr(IN, N, 64);
+            return BitString.Shr(IN, N, 64);
         }
 
     }

@@ -48,8 +48,8 @@ namespace ProConOS_eCLR
 
                 // Masking the sign bit catches both +Infinity and -Infinity, and every NaN lies
                 // above infinity; the output itself is not checked.
-                return ((IN1_int & 0x7FFFFFFF) != 0x7f800000) && // Infinity
-                        ((IN1_int & 0x7FFFFFFF) <= 0x7f800000);  // NaN 
+                return ((IN1_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && // Infinity
+                        ((IN1_int & FLOAT.INFINITY_MASK) <= FLOAT.INFINITY);  // NaN 
             }
 
 
@@ -77,8 +77,8 @@ namespace ProConOS_eCLR
 
                 // The infinity and NaN tests mask the sign bit, so -Infinity and every NaN are
                 // rejected as well.
-                return ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity
-                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) <= 0x7FF0000000000000) && // NaN
+                return ((IN1_int & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) && // Infinity
+                        ((IN1_int & DOUBLE.INFINITY_MASK) <= DOUBLE.INFINITY) && // NaN
                         (IN1_int != 0xFFFC000000000000);   // Indefinite NaN
             }
         }

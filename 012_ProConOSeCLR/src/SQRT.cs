@@ -42,7 +42,7 @@ namespace ProConOS_eCLR
                 if (IN1 < 0)
                 {
                     // This is the same pattern that the NaN checks in these files compare against.
-                    uint sqrt_value = 0xffc00000;
+                    uint sqrt_value = FLOAT.NAN;
                     // The integer's bits are reinterpreted as a float rather than converted
                     // numerically.
                     SQRT = *((Single*)(&sqrt_value));
@@ -56,10 +56,10 @@ namespace ProConOS_eCLR
                     uint IN1_int = *((uint*)(&IN1));
                     // Infinity or NaN in either the result or the input makes the result invalid;
                     // zero and positive finite inputs pass.
-                    return ((sqrt_int & 0x7FFFFFFF) != 0x7f800000) && 
-                           (sqrt_int != 0xFFc00000)                && // Not NaN 
-                           ((IN1_int & 0x7FFFFFFF) != 0x7f800000)  && // but IN1 is not infinity
-                           (IN1_int != 0xFFc00000);                   // or NaN
+                    return ((sqrt_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && 
+                           (sqrt_int != FLOAT.NAN)                && // Not NaN 
+                           ((IN1_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY)  && // but IN1 is not infinity
+                           (IN1_int != FLOAT.NAN);                   // or NaN
                 }
             }
         }
@@ -85,7 +85,7 @@ namespace ProConOS_eCLR
                 if (IN1 < 0)
                 {
                     // This is the same double pattern that the NaN comparisons below reject.
-                    ulong sqrt_value = 0xFFF8000000000000;
+                    ulong sqrt_value = DOUBLE.NAN;
                     SQRT = *((Double*)(&sqrt_value));
                     return false;
                 }
@@ -98,11 +98,11 @@ namespace ProConOS_eCLR
 
                     // Only exact bit patterns are compared, in both the result and the input;
                     // -Infinity's pattern is not in the list.
-                    return (sqrt_int != 0x7FF0000000000000) && // Infinity or -Infinity
-                            (sqrt_int != 0xFFF8000000000000) && // NaN
+                    return (sqrt_int != DOUBLE.INFINITY) && // Infinity or -Infinity
+                            (sqrt_int != DOUBLE.NAN) && // NaN
                             (sqrt_int != 0xFFFC000000000000) && 
-                            (IN1_int != 0x7FF0000000000000) && 
-                            (IN1_int != 0xFFF8000000000000) && 
+                            (IN1_int != DOUBLE.INFINITY) && 
+                            (IN1_int != DOUBLE.NAN) && 
                             (IN1_int != 0xFFFC000000000000);             
                 }
             }

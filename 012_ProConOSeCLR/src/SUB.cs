@@ -289,12 +289,12 @@ namespace ProConOS_eCLR
 
                 // Infinity of either sign (through the mask) and the one NaN pattern are rejected
                 // in the result and in both inputs.
-                return ((SUB_int & 0x7FFFFFFF) != 0x7f800000) && // Infinity
-                        (SUB_int != 0xFFc00000)               && // NaN 
-                        ((IN1_int & 0x7FFFFFFF) != 0x7f800000) && // but IN1 is not infinity
-                        (IN1_int != 0xFFc00000)               && // or NaN
-                        ((IN2_int & 0x7FFFFFFF) != 0x7f800000) && // but IN2 is not infinity
-                        (IN2_int != 0xFFc00000);                  // or NaN
+                return ((SUB_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && // Infinity
+                        (SUB_int != FLOAT.NAN)               && // NaN 
+                        ((IN1_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && // but IN1 is not infinity
+                        (IN1_int != FLOAT.NAN)               && // or NaN
+                        ((IN2_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && // but IN2 is not infinity
+                        (IN2_int != FLOAT.NAN);                  // or NaN
             }
         
         }
@@ -341,14 +341,14 @@ namespace ProConOS_eCLR
  
                 // The infinity tests mask the sign bit; NaN is tested by exact pattern, so other
                 // NaN encodings are not among them.
-                return ((SUB_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
-                        (SUB_int != 0xFFF8000000000000) && // NaN
+                return ((SUB_int & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) && // Infinity or -Infinity
+                        (SUB_int != DOUBLE.NAN) && // NaN
                         (SUB_int != 0xFFFC000000000000) && // Indefinite NaN
-                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
-                        (IN1_int != 0xFFF8000000000000) && // NaN
+                        ((IN1_int & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) && // Infinity or -Infinity
+                        (IN1_int != DOUBLE.NAN) && // NaN
                         (IN1_int != 0xFFFC000000000000) && // Indefinite NaN
-                        ((IN2_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
-                        (IN2_int != 0xFFF8000000000000) && // NaN
+                        ((IN2_int & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) && // Infinity or -Infinity
+                        (IN2_int != DOUBLE.NAN) && // NaN
                         (IN2_int != 0xFFFC000000000000);   // Indefinite NaN
             }
 

@@ -47,10 +47,10 @@ namespace ProConOS_eCLR
 
                 // Infinity and NaN of either sign are rejected, both in the tangent and in the
                 // input.
-                return ((tan_int & 0x7FFFFFFF) != 0x7f800000) && // Infinity
-                        ((tan_int & 0x7FFFFFFF) <= 0x7f800000) && // NaN 
-                        ((IN1_int & 0x7FFFFFFF) != 0x7f800000) && // but IN1 is not infinity
-                        ((IN1_int & 0x7FFFFFFF) <= 0x7f800000);   // or NaN
+                return ((tan_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && // Infinity
+                        ((tan_int & FLOAT.INFINITY_MASK) <= FLOAT.INFINITY) && // NaN 
+                        ((IN1_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) && // but IN1 is not infinity
+                        ((IN1_int & FLOAT.INFINITY_MASK) <= FLOAT.INFINITY);   // or NaN
             }
         }
         
@@ -77,11 +77,11 @@ namespace ProConOS_eCLR
                 ulong tan_int = *((ulong*)(&tan));
                 
                 // The tangent and the input are checked; the infinity and NaN tests mask the sign bit.
-                return ((tan_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
-                        ((tan_int & 0x7FFFFFFFFFFFFFFF) <= 0x7FF0000000000000) && // NaN
+                return ((tan_int & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) && // Infinity or -Infinity
+                        ((tan_int & DOUBLE.INFINITY_MASK) <= DOUBLE.INFINITY) && // NaN
                         (tan_int != 0xFFFC000000000000) && // Indefinite NaN
-                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) != 0x7FF0000000000000) && // Infinity or -Infinity
-                        ((IN1_int & 0x7FFFFFFFFFFFFFFF) <= 0x7FF0000000000000) && // NaN
+                        ((IN1_int & DOUBLE.INFINITY_MASK) != DOUBLE.INFINITY) && // Infinity or -Infinity
+                        ((IN1_int & DOUBLE.INFINITY_MASK) <= DOUBLE.INFINITY) && // NaN
                         (IN1_int != 0xFFFC000000000000);   // Indefinite NaN
             }
 

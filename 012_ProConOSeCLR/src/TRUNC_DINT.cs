@@ -36,8 +36,8 @@ namespace ProConOS_eCLR
                 
                 // This rejects infinity and the one NaN pattern, and then bounds-checks in float,
                 // where Int32.MaxValue rounds up to 2147483648, so that value is excluded.
-                return ((realIn_int & 0x7FFFFFFF) != 0x7f800000) &&  // Infinity
-                        (realIn_int != 0xFFc00000)                && // NaN 
+                return ((realIn_int & FLOAT.INFINITY_MASK) != FLOAT.INFINITY) &&  // Infinity
+                        (realIn_int != FLOAT.NAN)                && // NaN 
                         (realIn < Int32.MaxValue)                 && 
                         (realIn >= Int32.MinValue);
             }

@@ -70,8 +70,8 @@ namespace ProConOS_eCLR
 
             // Masking off the sign bit leaves 0x7F800000 for both +Infinity and -Infinity. NaN
             // also fails here, because any comparison with NaN is false.
-            return ((conv & 0x7FFFFFFF) != 0x7F800000
-                 && conv != 0xFFC00000
+            return ((conv & FLOAT.INFINITY_MASK) != FLOAT.INFINITY
+                 && conv != FLOAT.NAN
                  && realIn < long.MaxValue 
                  && realIn >= long.MinValue);            
         }       

@@ -39,7 +39,7 @@ namespace ProConOS_eCLR
             OUT = IN;                
             // Treats a result as fitting only when it lies within the range a 24-bit mantissa
             // represents exactly.
-            return (IN >= -16777216 && IN <= 16777216);
+            return (IN >= FLOAT.LIMIT_IEC_559_INT_LO && IN <= FLOAT.LIMIT_IEC_559_INT);
         }        
     }
 }

@@ -37,7 +37,7 @@ namespace ProConOS_eCLR
             OUT = IN;
             // Treats a result as fitting only within the range a REAL mantissa represents exactly.
             // For example, 16777216 reports true and 16777217 reports false.
-            return (IN <= 16777216);
+            return (IN <= FLOAT.LIMIT_IEC_559_INT);
         }        
     }
 }
