@@ -67,7 +67,7 @@ namespace ProConOS_eCLR {
 		public void __RInit() {
 		}
 
-		public MB_RTU_FC5_V2_01() { ; }
-		public void rctor() { ; }
+		public MB_RTU_FC5_V2_01() { }
+		public void rctor() { }
 	}
 }
