@@ -1,13 +1,12 @@
 
 
 using System.Iec61131Lib;
-using ProConOS_eCLR;
 
 namespace ProConOS_eCLR
 { /* MB_RTU_DiagInfo_EN_V2.00 */
     /// <summary>
     /// Function block instance state: edge detectors on the master error signal plus output
-    /// strings; the generated members below are runtime plumbing and hold no logic here.
+    /// strings.
     /// </summary>
     [FUNCTION_BLOCK]
     public class MB_RTU_DiagInfo_EN_V2_00
