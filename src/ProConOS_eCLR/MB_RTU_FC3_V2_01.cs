@@ -1,5 +1,3 @@
-using System.Reflection.Emit;
-
 namespace ProConOS_eCLR
 {
     [System.Iec61131Lib.FUNCTION_BLOCK()]
