@@ -1,5 +1,3 @@
-using System.Runtime;
-
 namespace ProConOS_eCLR
 {
 	/// <summary>
