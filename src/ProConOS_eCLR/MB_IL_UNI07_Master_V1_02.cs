@@ -1,4 +1,3 @@
-using System.Timers;
 using System.Iec61131Lib;
 
 namespace ProConOS_eCLR
