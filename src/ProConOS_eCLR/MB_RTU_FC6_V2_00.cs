@@ -20,14 +20,13 @@ namespace ProConOS_eCLR
         // Inputs to start communication with the modbus
         public bool xActivate;
         /// <summary>
-        /// Assumed to be edge-triggered through R_TRIG_xSendRequest, so holding it high gives one
-        /// write, not one per scan.
+        /// Edge-triggered through R_TRIG_xSendRequest, so holding it high gives one write, not one
+        /// per scan.
         /// </summary>
         public bool xSendRequest;
         public bool xEnablePoll;
         /// <summary>
-        /// Polling period in milliseconds; presumably used as the preset of TON_Polling when
-        /// xEnablePoll is set.
+        /// Polling period in milliseconds, the preset of TON_Polling while xEnablePoll is set.
         /// </summary>
         public uint tPollInterval;  // [ms]
 
