@@ -158,8 +158,8 @@ namespace ProConOS_eCLR {
             this.iDataCount_FC3 = 11;
             this.tPollInterval_FC6 = 1000;
             this.uiSlaveAddr_FC6 = 2;
-            // FC6 writes to register 20 on the same slave 2, outside the FC3 read range of
-            // registers 10 to 20.
+            // FC6 writes to register 20 on the same slave 2, the last register of the FC3 read
+            // range of registers 10 to 20.
             this.uiStartAddr_FC6 = 20;
             // 4660 is 0x1234, so each byte of the written register is distinct.
             this.wValue_FC6 = 4660;
