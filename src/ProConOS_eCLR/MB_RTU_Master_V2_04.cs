@@ -1,5 +1,4 @@
 using System.Iec61131Lib;
-using ProConOS_eCLR;
 
 
 namespace ProConOS_eCLR
@@ -15,7 +14,7 @@ namespace ProConOS_eCLR
 		public bool xReset;
 		public bool xAuto_CRC;
 		/// <summary>
-		/// Timeout in time units, used by the master timeout timer.
+		/// Timeout in milliseconds, used by the master timeout timer.
 		/// </summary>
 		public uint tTimeout;
 		public bool xActive;
@@ -315,7 +314,7 @@ namespace ProConOS_eCLR
 					break;
 				case 3:
 				case 4:
-					if (q < 1 || q > 125) return false;
+					if (q < 1 || q > arrModbus2_W_1_125.UB) return false;
 					a = (short)(5 + 2 * q);
 					break;
 				case 5:
@@ -324,7 +323,7 @@ namespace ProConOS_eCLR
 					pSnd[5] = (byte)pData[0];
 					break;
 				case 15:
-					if (q < 1 || q > 1968) return false;
+					if (q < 1 || q > arrModbus2_X_1_1968.UB) return false;
 					pSnd[6] = (byte)((q + 7) / 8);
 					for (i = 0; i < pSnd[6]; i++) {
 						pSnd[7 + i] = (byte)(pData[i / 2] >> (8 * (i % 2)));
