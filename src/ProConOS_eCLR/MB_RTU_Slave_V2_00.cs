@@ -473,5 +473,3 @@ namespace ProConOS_eCLR
 	}
 
 } 
-
-#pragma warning restore 109
