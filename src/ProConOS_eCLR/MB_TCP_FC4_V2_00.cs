@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using ProConOS_eCLR;
 using System.Iec61131Lib;
 
 namespace ProConOS_eCLR {
