@@ -25,7 +25,7 @@ unsafe public class MB_TCP_FC6_V2_00 {
   public bool Init;
   public void __Init() {
     // Unit identifier defaults to 1 unless the caller assigns another value.
-    uiUnitIdentifier = (ushort) 1;
+    uiUnitIdentifier = 1;
 
     // The rising-edge trigger for acknowledgement needs its own initialisation.
     R_TRIG_Quit.__Init();
