@@ -105,10 +105,10 @@ namespace ProConOS_eCLR
             this.EndlessAdder_1.__Init();
             // The five start addresses are fixed here and never changed in this class; each pairs
             // with a value field named for the same address (10, 12, 14).
-            this.wReadCoils_StartReg = ((ushort)(32));
-            this.wReadHolding_StartReg = ((ushort)(12));
-            this.wReadInputReg_StartReg = ((ushort)(10));
-            this.wWriteSingleReg_StartReg = ((ushort)(14));
+            this.wReadCoils_StartReg = 32;
+            this.wReadHolding_StartReg = 12;
+            this.wReadInputReg_StartReg = 10;
+            this.wWriteSingleReg_StartReg = 14;
             // All five request enables start false, so no request is sent on the first cycle until
             // something sets its xActivate flag.
             this.xActivate_FC15 = false;
@@ -117,7 +117,7 @@ namespace ProConOS_eCLR
             this.xActivate_FC4 = false;
             this.xActivate_FC1 = false;
             // Multiple-coil writes start at address 0, unlike the other requests.
-            this.wWriteMultiCoils_StartReg = ((ushort)(0));
+            this.wWriteMultiCoils_StartReg = 0;
         }
         /// <summary>
         /// Only blocks that provide __RInit are listed; TON_Startup_1 is initialised in __Init but
